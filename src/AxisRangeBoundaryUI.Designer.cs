@@ -37,7 +37,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
          this.boundary.FieldSize = new System.Drawing.Size(92, 28);
          this.boundary.FocusReactiveField.AutoSize = true;
          this.boundary.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-         this.boundary.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnEnterOrLeave;
+         this.boundary.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.OnEnterKeyOrLeave;
          this.boundary.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
          this.boundary.FocusReactiveField.FocusedField.Enabled = true;
          this.boundary.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

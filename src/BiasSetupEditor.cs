@@ -153,13 +153,13 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
 		// internal implementation: support INotchDataUser
 		private INumericTextFieldCoordinator[] GetVoltageSideFields(SmuOutputMode mode) {
 			switch(mode) {
-				case SmuOutputMode.VoltageLinearSweep:
-				case SmuOutputMode.VoltagePulsedSweep:
+				case SmuOutputMode.Voltage:
+				case SmuOutputMode.PulsedVoltage:
                     // In voltage sweeps the voltage is forced, so its fields are the force side
                     // plus OVC. Any other mode gives an empty array.
                     return channelEditor.GetForceSideAndOvcFields();
-				case SmuOutputMode.CurrentLinearSweep:
-				case SmuOutputMode.CurrentPulsedSweep:
+				case SmuOutputMode.Current:
+				case SmuOutputMode.PulsedCurrent:
                     return channelEditor.GetComplianceSideAndOvcFields();
 				default:
 					return new INumericTextFieldCoordinator[0];
@@ -172,11 +172,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
         /// </summary>
         private INumericTextFieldCoordinator[] GetCurrentSideFields(SmuOutputMode mode) {
 			switch(mode) {
-				case SmuOutputMode.CurrentLinearSweep:
-				case SmuOutputMode.CurrentPulsedSweep:
+				case SmuOutputMode.Current:
+				case SmuOutputMode.PulsedCurrent:
                     return channelEditor.GetForceSideFields();
-				case SmuOutputMode.VoltageLinearSweep:
-				case SmuOutputMode.VoltagePulsedSweep:
+				case SmuOutputMode.Voltage:
+				case SmuOutputMode.PulsedVoltage:
                     return channelEditor.GetComplianceSideFields();
                 default:
                     return new INumericTextFieldCoordinator[0];

@@ -139,7 +139,7 @@ public class FocusReactiveChannelParamEditor : ChannelParamEditorBase, IChannelP
         userAccountState = userState;
         if (this.editMenuChangeRequest != null)
         {
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.unitField.FocusedField.Focused)
                 {
@@ -313,7 +313,7 @@ public class FocusReactiveChannelParamEditor : ChannelParamEditorBase, IChannelP
         if (sender is FocusReactiveIconicComboBoxDescriptorField)
         {
             FocusReactiveIconicComboBoxDescriptorField field = (FocusReactiveIconicComboBoxDescriptorField)sender;
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.unitField.Name.Equals(field.Name))
                 {
@@ -358,7 +358,7 @@ public class FocusReactiveChannelParamEditor : ChannelParamEditorBase, IChannelP
         if (sender is FocusReactiveIconicTextBoxStringField)
         {
             FocusReactiveIconicTextBoxStringField field = (FocusReactiveIconicTextBoxStringField)sender;
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.iNameField.Name.Equals(field.Name))
                 {
@@ -442,7 +442,7 @@ public class FocusReactiveChannelParamEditor : ChannelParamEditorBase, IChannelP
     /// <param name="e">EventArgs</param>
     private void FocusReactiveChannelParamEditor_Enter(object sender, EventArgs e)
     {
-        if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+        if (userAccountState == MenuStateList.UserAccountState.Operator)
         {
             if (this.unitField.FocusedField.Focused)
             {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Agilent.B1500.GuiModels;
 using Agilent.B1500.GuiModels.Composition;
-using Agilent.B1500.GuiModels.MenuStateList;
+using UserAccountState = Agilent.B1500.GuiModels.MenuStateList.UserAccountState;
 
 namespace Agilent.B1500.Test.Operation.TracerTest
 {

@@ -109,7 +109,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
       this.source.FieldSize = new System.Drawing.Size(90, 28);
       this.source.FocusReactiveField.AutoSize = true;
       this.source.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.source.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnFocusLost;
+      this.source.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
       this.source.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.source.FocusReactiveField.FocusedField.Enabled = true;
       this.source.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -156,7 +156,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
       this.compliance.FieldSize = new System.Drawing.Size(90, 28);
       this.compliance.FocusReactiveField.AutoSize = true;
       this.compliance.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.compliance.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnFocusLost;
+      this.compliance.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
       this.compliance.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.compliance.FocusReactiveField.FocusedField.Enabled = true;
       this.compliance.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

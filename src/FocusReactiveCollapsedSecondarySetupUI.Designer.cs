@@ -255,7 +255,7 @@ public class FocusReactiveCollapsedSecondarySetupUI : FocusReactiveFolderContent
         this.start.FieldSize = new Size(92, 28);
         this.start.FocusReactiveField.AutoSize = true;
         this.start.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-        this.start.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnFocusLost;
+        this.start.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnLeave;
         this.start.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
         this.start.FocusReactiveField.FocusedField.Enabled = true;
         this.start.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -302,7 +302,7 @@ public class FocusReactiveCollapsedSecondarySetupUI : FocusReactiveFolderContent
         this.stop.FieldSize = new Size(92, 28);
         this.stop.FocusReactiveField.AutoSize = true;
         this.stop.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-        this.stop.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnFocusLost;
+        this.stop.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnLeave;
         this.stop.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
         this.stop.FocusReactiveField.FocusedField.Enabled = true;
         this.stop.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -368,7 +368,7 @@ public class FocusReactiveCollapsedSecondarySetupUI : FocusReactiveFolderContent
         this.noOfSteps.FieldSize = new Size(92, 28);
         this.noOfSteps.FocusReactiveField.AutoSize = true;
         this.noOfSteps.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-        this.noOfSteps.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnFocusLost;
+        this.noOfSteps.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnLeave;
         this.noOfSteps.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
         this.noOfSteps.FocusReactiveField.FocusedField.Enabled = true;
         this.noOfSteps.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

@@ -121,7 +121,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             if (editMenuChangeRequest != null)
             {
                 // Operator requests always target start.Field, whatever field has focus.
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
 
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, this.start.Field);
@@ -237,7 +237,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             {
                 TopLabeledFocusReactiveTextBoxNumericField clnt =
                     (sender as TopLabeledFocusReactiveTextBoxNumericField);
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (noOfSteps.Name.Equals(clnt.Name)) changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, noOfSteps.Field);
                     if (compliance.Name.Equals(clnt.Name)) changeMenu(stateList.MenuEditVariousBoxSelectOperatorState, compliance.Field);
@@ -266,7 +266,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             {
                 TopLabeledFocusReactiveTextBoxNumericPolarityField clnt =
                     (sender as TopLabeledFocusReactiveTextBoxNumericPolarityField);
-                if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+                if (userAccountState == MenuStateList.UserAccountState.Operator)
                 {
                     if (start.Name.Equals(clnt.Name)) changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, start.Field);
                     if (stop.Name.Equals(clnt.Name)) changeMenu(this.stateList.MenuEditVariousBoxSelectOperatorState, stop.Field);
@@ -311,7 +311,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// </summary>
         private void FocusReactiveExpandedSecondarySetupUI_Enter(object sender, EventArgs e)
         {
-            if (userAccountState == MenuStateList.UserAccountState.OPERATOR)
+            if (userAccountState == MenuStateList.UserAccountState.Operator)
             {
                 if (this.start.Field.Focused)
                 {

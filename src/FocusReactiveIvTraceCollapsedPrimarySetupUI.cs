@@ -281,7 +281,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.stop.FieldSize = new Size(0x5c, 0x1c);
             this.stop.FocusReactiveField.AutoSize = true;
             this.stop.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.stop.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnInterruption;
+            this.stop.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.OnEnterKeyOrLeave;
             this.stop.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
             this.stop.FocusReactiveField.FocusedField.Enabled = true;
             this.stop.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -325,7 +325,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.noOfSteps.FieldSize = new Size(0x5c, 0x1c);
             this.noOfSteps.FocusReactiveField.AutoSize = true;
             this.noOfSteps.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.noOfSteps.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnInterruption;
+            this.noOfSteps.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.OnEnterKeyOrLeave;
             this.noOfSteps.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
             this.noOfSteps.FocusReactiveField.FocusedField.Enabled = true;
             this.noOfSteps.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -369,7 +369,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.compliance.FieldSize = new Size(0x5c, 0x1c);
             this.compliance.FocusReactiveField.AutoSize = true;
             this.compliance.FocusReactiveField.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.compliance.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.ApplyOnInterruption;
+            this.compliance.FocusReactiveField.FocusedField.ApplyBehavior = TextFieldApplyBehavior.OnEnterKeyOrLeave;
             this.compliance.FocusReactiveField.FocusedField.BorderStyle = BorderStyle.Fixed3D;
             this.compliance.FocusReactiveField.FocusedField.Enabled = true;
             this.compliance.FocusReactiveField.FocusedField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -174,7 +174,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.duration.FieldSize = new System.Drawing.Size(92, 28);
             this.duration.FocusReactiveField.AutoSize = true;
             this.duration.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.duration.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.AtFocusOut;
+            this.duration.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
             this.duration.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.duration.FocusReactiveField.FocusedField.Enabled = true;
             this.duration.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -221,7 +221,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.delay.FieldSize = new System.Drawing.Size(92, 28);
             this.delay.FocusReactiveField.AutoSize = true;
             this.delay.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.delay.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.AtFocusOut;
+            this.delay.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
             this.delay.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.delay.FocusReactiveField.FocusedField.Enabled = true;
             this.delay.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -268,7 +268,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.monitoringVar1Step.FieldSize = new System.Drawing.Size(92, 28);
             this.monitoringVar1Step.FocusReactiveField.AutoSize = true;
             this.monitoringVar1Step.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.monitoringVar1Step.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.AtFocusOut;
+            this.monitoringVar1Step.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
             this.monitoringVar1Step.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.monitoringVar1Step.FocusReactiveField.FocusedField.Enabled = true;
             this.monitoringVar1Step.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -315,7 +315,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.monitoringVar2Step.FieldSize = new System.Drawing.Size(92, 28);
             this.monitoringVar2Step.FocusReactiveField.AutoSize = true;
             this.monitoringVar2Step.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.monitoringVar2Step.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.AtFocusOut;
+            this.monitoringVar2Step.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
             this.monitoringVar2Step.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.monitoringVar2Step.FocusReactiveField.FocusedField.Enabled = true;
             this.monitoringVar2Step.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

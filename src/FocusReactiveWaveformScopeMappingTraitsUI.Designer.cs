@@ -61,7 +61,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.norm.FieldSize = new System.Drawing.Size(92, 28);
 			this.norm.FocusReactiveField.AutoSize = true;
 			this.norm.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.norm.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLostFocus;
+			this.norm.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
 			this.norm.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.norm.FocusReactiveField.FocusedField.Enabled = true;
 			this.norm.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -108,7 +108,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.offset.FieldSize = new System.Drawing.Size(92, 28);
 			this.offset.FocusReactiveField.AutoSize = true;
 			this.offset.FocusReactiveField.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.offset.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLostFocus;
+			this.offset.FocusReactiveField.FocusedField.ApplyBehavior = Agilent.B1500.GuiModels.TextFieldApplyBehavior.ApplyOnLeave;
 			this.offset.FocusReactiveField.FocusedField.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.offset.FocusReactiveField.FocusedField.Enabled = true;
 			this.offset.FocusReactiveField.FocusedField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

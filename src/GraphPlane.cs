@@ -203,7 +203,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         private bool Process(MouseTrackedEventArgs args)
         {
             switch (args.State) {
-            case MouseTrackState.MouseDown:
+            case MouseTrackState.Down:
             case MouseTrackState.MouseDoubleClicked:
                 if (args.LeftButton) {
                     return this.StartManualScoping(args.Location);
@@ -211,7 +211,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                 return false;
             // Dragging with the left button closes an open dialog, and the move is not reported as
             // handled.
-            case MouseTrackState.MouseMove:
+            case MouseTrackState.Dragging:
                 if (args.LeftButton) {
                     EndScopingOperation();
                     return false;

@@ -17,10 +17,10 @@ namespace Agilent.B1500.Test.Operation.TracerTest
       // The axis adaptors therefore receive the inner buttons, not the tool strip items that wrap
       // them.
       this.horizontalAxisSetup = new HorizontalGraphAxisSetupUIAdaptor(this.horizontalAxisSetupStrip, this.horizontalImageList,
-        this.horizontalDataNameField.FieldCoordinator, SyncButtonToolTip(this.tooltip, this.horizontalScaleButton),
+        this.horizontalDataNameField.DataNameFieldCoordinator, SyncButtonToolTip(this.tooltip, this.horizontalScaleButton),
         SyncButtonToolTip(this.tooltip, this.horizontalPolarityButton), SyncButtonToolTip(this.tooltip, this.horizontalDirectionButton));
       this.verticalAxisSetup = new VerticalGraphAxisSetupUIAdaptor(this.verticalAxisSetupStrip, this.verticalImageList,
-        this.verticalDataNameField.FieldCoordinator, SyncButtonToolTip(this.tooltip, this.verticalScaleButton),
+        this.verticalDataNameField.DataNameFieldCoordinator, SyncButtonToolTip(this.tooltip, this.verticalScaleButton),
         SyncButtonToolTip(this.tooltip, this.verticalPolarityButton), SyncButtonToolTip(this.tooltip, this.verticalDirectionButton));
 
       // The strip's image list has to be set before the trace style adaptor below reads the
@@ -72,12 +72,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
     #region IItemizing implementation
     /// <summary>
     /// The vertical and horizontal data name fields share one itemizer. The cast assumes each
-    /// field's FieldCoordinator also implements ITextFieldCoordinator; if it does not, the cast
+    /// field's DataNameFieldCoordinator also implements ITextFieldCoordinator; if it does not, the cast
     /// throws InvalidCastException.
     /// </summary>
     public void SetItemizer(IItemizer itemizer){
-      ((ITextFieldCoordinator)this.verticalDataNameField.FieldCoordinator).Itemizer = itemizer;
-      ((ITextFieldCoordinator)this.horizontalDataNameField.FieldCoordinator).Itemizer = itemizer;
+      ((ITextFieldCoordinator)this.verticalDataNameField.DataNameFieldCoordinator).Itemizer = itemizer;
+      ((ITextFieldCoordinator)this.horizontalDataNameField.DataNameFieldCoordinator).Itemizer = itemizer;
     }
     #endregion
     
@@ -86,8 +86,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
     /// Same sharing and cast rule as SetItemizer, this time for the messenger.
     /// </summary>
     public void SetMessenger(IMessenger messenger){
-      ((ITextFieldCoordinator)this.verticalDataNameField.FieldCoordinator).Messenger = messenger;
-      ((ITextFieldCoordinator)this.horizontalDataNameField.FieldCoordinator).Messenger = messenger;
+      ((ITextFieldCoordinator)this.verticalDataNameField.DataNameFieldCoordinator).Messenger = messenger;
+      ((ITextFieldCoordinator)this.horizontalDataNameField.DataNameFieldCoordinator).Messenger = messenger;
     }
     #endregion
 

@@ -209,7 +209,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
 			switch (args.State)
 			{
-				case MouseTrackState.Pressed:
+				case MouseTrackState.Down:
 				{
 					layer.Cursor = SignageCursors.NoTrespassing;
 
@@ -217,7 +217,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				}
 				break;
 
-				case MouseTrackState.Moved:
+				case MouseTrackState.Dragging:
 				{
 					layer.Cursor = SignageCursors.NoTrespassing;
 
@@ -232,7 +232,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				}
 				break;
 
-				case MouseTrackState.Released:
+				case MouseTrackState.Up:
 				{
 					layer.BeginInvalidate ();
 					try
@@ -253,8 +253,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				}
 				break;
 
-				// Dragged is handled as a cancel: the preview and the area are discarded.
-				case MouseTrackState.Dragged:
+				// A cancel discards the preview and the area.
+				case MouseTrackState.Cancel:
 				{
 					layer.BeginInvalidate ();
 					try

@@ -84,7 +84,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		{
 			string x;
 			string y;
-			if (valueFormat == NumberDisplayFormat.Digits) {
+			if (valueFormat == NumberDisplayFormat.EngineeringFormat) {
 				x = Utility.GetFixedValueString(sample.X, valueDigits, unit.X.ToString());
 				y = Utility.GetFixedValueString(sample.Y, valueDigits, unit.Y.ToString());
 			}

@@ -60,7 +60,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
 				string xvalue = "";
 				string yvalue = "";
-				if (style.Format == NumberDisplayFormat.Fix)
+				if (style.Format == NumberDisplayFormat.EngineeringFormat)
 				{
 					xvalue = Utility.GetFixedValueString(zeroCrosss.X, style.Digits, xUnit);
 					yvalue = Utility.GetFixedValueString(zeroCrosss.Y, style.Digits, yUnit);

@@ -58,7 +58,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			}
 			switch (args.State)
 			{
-				case Agilent.B1500.GuiModels.MouseTrackState.Move:
+				case Agilent.B1500.GuiModels.MouseTrackState.Dragging:
 				case Agilent.B1500.GuiModels.MouseTrackState.Up:
 					// A left-button drag or release jumps to the nearest sample, and the middle
 					// button skips forward one step.

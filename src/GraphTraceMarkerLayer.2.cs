@@ -146,11 +146,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             switch (args.State)
             {
-                case MouseTrackState.Scrolling:
+                case MouseTrackState.Up:
                 case MouseTrackState.Dragging:
                     if (args.LeftButton)
                     {
-                        // One left-button move does three things: it moves the marker, then it
+                        // One left-button drag or release does three things: it moves the marker, then it
                         // reports any readout label or scale label under the pointer. Each step
                         // does its own bounds check.
                         Place(args.Location);
@@ -159,7 +159,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                     }
                     break;
 
-                case MouseTrackState.Prepared:
+                case MouseTrackState.Wheel:
                     // The wheel steps the marker only while no drag is in progress.
                     if (args.Wheel != 0)
                         Shift(args.Wheel);

@@ -95,8 +95,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			string yValidity = target.Y.Validity.Description;
 			
 			string xValue = ""; string yValue = "";
-			// Any format other than FixedDigits falls back to scientific notation.
-			if (valueFormat == NumberDisplayFormat.FixedDigits)
+			// Any format other than EngineeringFormat falls back to scientific notation.
+			if (valueFormat == NumberDisplayFormat.EngineeringFormat)
 			{
 				xValue = Utility.GetFixedValueString(target.X, valueDigits, xUnit);
 				yValue = Utility.GetFixedValueString(target.Y, valueDigits, yUnit);

@@ -101,7 +101,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 								// coordinates.
 								this.area = new RegressionArea(this.grid.Mapper.Demap(args.Location));
 								break;
-							case MouseTrackState.Move:
+							case MouseTrackState.Dragging:
 								this.area.Clip(this.grid.Mapper.Demap(args.Location));
 								// Repaints on each move while the frame is being dragged.
 								if (this.PreRenderArea())

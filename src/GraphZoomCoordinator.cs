@@ -77,7 +77,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                     this.area = new GraphZoomCoordinator.ZoomArea();
                     this.layer.Cursor = Cursors.Default;
                     break;
-                case MouseTrackState.Abort:
+                case MouseTrackState.Cancel:
                     // BeginInvalidate and EndInvalidate are paired through finally so the layer is
                     // always invalidated once, even on an exception.
                     this.layer.BeginInvalidate();

@@ -325,7 +325,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
     {
       gui.Color = pen.Color;
       // A pen option shows either a thickness or a dash style, never both, depending on its type.
-      if (gui.Type == PenOptionUI.PenOptionType.Width) gui.Thickness = pen.Width;
+      if (gui.Type == PenOptionUI.PenOptionType.Thickness) gui.Thickness = pen.Width;
       else gui.Style = pen.DashStyle;
     }
 
@@ -368,7 +368,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
     {
       // Style pens always have width 1. Any other option type yields null, which is then assigned
       // to the trait.
-      if (gui.Type == PenOptionUI.PenOptionType.Width) return new Pen(gui.Color, gui.Thickness);
+      if (gui.Type == PenOptionUI.PenOptionType.Thickness) return new Pen(gui.Color, gui.Thickness);
       else if (gui.Type == PenOptionUI.PenOptionType.Style) return new Pen(gui.Color, 1.0f) { DashStyle = gui.Style };
       else return null;
     }

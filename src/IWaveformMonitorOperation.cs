@@ -1,5 +1,4 @@
 using System;
-using SerializableTraits;
 
 namespace Agilent.B1500.Test.Operation.TracerTest
 {
@@ -18,8 +17,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// </summary>
         Boolean UpdateSampling();
 
-        void PresetSerialization( Streaming streaming );
-        void PresetDeserialization( Streaming streaming );
+        void PresetSerialization( SerializableTraits.Streaming streaming );
+        void PresetDeserialization( SerializableTraits.Streaming streaming );
         void Serialize();
         void Deserialize();
     }

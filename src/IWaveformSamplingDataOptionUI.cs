@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Agilent.B1500.GuiModels;
-using Agilent.B1500.GuiModels.Applications.FileOp;
 
 namespace Agilent.B1500.Test.Operation.TracerTest
 {

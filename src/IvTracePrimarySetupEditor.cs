@@ -413,15 +413,15 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             // array, never null, so callers can always iterate the result.
             switch (mode) {
             //  強制モード選択時は、
-            case SmuOutputMode.VoltageSweep:
+            case SmuOutputMode.Voltage:
             //  印加モード選択時は、
-            case SmuOutputMode.PulsedVoltageSweep:
+            case SmuOutputMode.PulsedVoltage:
                 //  強制側の電圧と印加側の限流欄のリストを返す。。
             return this.GetForceSideAndOvcFields();
             //  測定モード選択時は、
-            case SmuOutputMode.CurrentSweep:
+            case SmuOutputMode.Current:
             //  測定印加モード選択時は、
-            case SmuOutputMode.PulsedCurrentSweep:
+            case SmuOutputMode.PulsedCurrent:
                 //  測定側の限流欄のリストを返す。
                 return this.GetComplianceSideAndOvcFields();
             //  それ以外の場合は、
@@ -443,15 +443,15 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             // on the current side. Other modes yield a zero-length array, never null.
             switch (mode) {
             //  測定モード選択時は、
-            case SmuOutputMode.CurrentSweep:
+            case SmuOutputMode.Current:
             //  測定印加モード選択時は、
-            case SmuOutputMode.PulsedCurrentSweep:
+            case SmuOutputMode.PulsedCurrent:
                 //  強制側の電圧と印加側の限流欄のリストを返す。。
             return this.GetForceSideFields();
             //  強制モード選択時は、
-            case SmuOutputMode.VoltageSweep:
+            case SmuOutputMode.Voltage:
             //  印加モード選択時は、
-            case SmuOutputMode.PulsedVoltageSweep:
+            case SmuOutputMode.PulsedVoltage:
                 //  測定側の限流欄のリストを返す。
                 return this.GetComplianceSideFields();
             //  それ以外の場合は、

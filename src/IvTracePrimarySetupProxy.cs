@@ -193,14 +193,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             {
                 // Based on the output mode cached at construction or the last Update call, not on
                 // the live channel.
-                return (channelOutputModeCache == SmuOutputMode.PulsedSweepVoltage) || (channelOutputModeCache == SmuOutputMode.PulsedSweepCurrent);
+                return (channelOutputModeCache == SmuOutputMode.PulsedVoltage) || (channelOutputModeCache == SmuOutputMode.PulsedCurrent);
             }
         }
 
         public bool IsOutputModeCurrent
         {
             // True for both the plain and pulsed current sweeps.
-            get { return (this.channelOutputModeCache == SmuOutputMode.SweepCurrent) || (this.channelOutputModeCache == SmuOutputMode.PulsedSweepCurrent); }
+            get { return (this.channelOutputModeCache == SmuOutputMode.Current) || (this.channelOutputModeCache == SmuOutputMode.PulsedCurrent); }
         }
 
         /// <summary>

@@ -249,11 +249,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             switch (mode)
             {
-                case SmuOutputMode.VOLTAGE:
-                case SmuOutputMode.PULSED_VOLTAGE:
+                case SmuOutputMode.Voltage:
+                case SmuOutputMode.PulsedVoltage:
                     return GetForceSideAndOvcFields();
-                case SmuOutputMode.CURRENT:
-                case SmuOutputMode.PULSED_CURRENT:
+                case SmuOutputMode.Current:
+                case SmuOutputMode.PulsedCurrent:
                     return GetComplianceSideAndOvcFields();
                 default:
                     return new INumericTextFieldCoordinator[] { };
@@ -264,11 +264,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             switch (mode)
             {
-                case SmuOutputMode.CURRENT:
-                case SmuOutputMode.PULSED_CURRENT:
+                case SmuOutputMode.Current:
+                case SmuOutputMode.PulsedCurrent:
                     return GetForceSideFields();
-                case SmuOutputMode.VOLTAGE:
-                case SmuOutputMode.PULSED_VOLTAGE:
+                case SmuOutputMode.Voltage:
+                case SmuOutputMode.PulsedVoltage:
                     return GetComplianceSideFields();
                 default:
                     return new INumericTextFieldCoordinator[] { };

@@ -231,22 +231,22 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         public bool Enabled => !secondary.Channel.IsNull;
 
         /// <summary>
-        /// BiasedWithPulse counts as pulsed as well as current.
+        /// PulsedCurrent counts as pulsed as well as current.
         /// </summary>
         public bool IsOutputModePulsed
         {
             get
             {
-                if (channelOutputModeCache != SmuOutputMode.Pulsed)
+                if (channelOutputModeCache != SmuOutputMode.PulsedVoltage)
                 {
-                    return channelOutputModeCache == SmuOutputMode.BiasedWithPulse;
+                    return channelOutputModeCache == SmuOutputMode.PulsedCurrent;
                 }
                 return true;
             }
         }
 
         /// <summary>
-        /// BiasedWithPulse counts as current output here, so in that mode start, stop, step and
+        /// PulsedCurrent counts as current output here, so in that mode start, stop, step and
         /// pulse base are shown in current and compliance in voltage.
         /// </summary>
         public bool IsOutputModeCurrent
@@ -255,7 +255,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             {
                 if (channelOutputModeCache != SmuOutputMode.Current)
                 {
-                    return channelOutputModeCache == SmuOutputMode.BiasedWithPulse;
+                    return channelOutputModeCache == SmuOutputMode.PulsedCurrent;
                 }
                 return true;
             }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Agilent.B1500.GuiModels;
-using Agilent.B1500.GuiModels.Applications.FileOp;
+using Agilent.B1500.GuiModels.Applications;
 #endregion
 
 namespace Agilent.B1500.Test.Operation.TracerTest {

@@ -6,7 +6,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
     using Agilent.B1500.Test.Methods.TracerTest.ServiceInterface;
 
     // Defines facilities for the type safety.
-    class Typesafe
+    static class Typesafe
     {
         // Typesafe class
 
@@ -29,7 +29,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
         // Ensures that the value is not null.
         public static T ThrowForNull<T>(
-            T x)
+            this T x)
         {
             // For non-nullable value types this is never true, so they always pass.
             if (x == null)

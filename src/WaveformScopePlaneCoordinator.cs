@@ -154,14 +154,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             switch (args.State)
             {
-                case MouseTrackState.Initiated:
-                case MouseTrackState.Pressed:
-                    // Both Initiated and Pressed can open the dialog. Returning false leaves the
+                case MouseTrackState.MouseDoubleClicked:
+                case MouseTrackState.Down:
+                    // Both a double-click and a press can open the dialog. Returning false leaves the
                     // mouse event unhandled so other layers still see it.
                     if (args.LeftButton == true) StartDomainScoping(args.Location);
                     return false;
 
-                case MouseTrackState.Released:
+                case MouseTrackState.Up:
                     // Releasing the left button closes the dialog that the press opened.
                     if (args.LeftButton == true) EndScopingOperation();
                     return false;

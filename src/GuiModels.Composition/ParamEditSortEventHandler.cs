@@ -1,0 +1,4 @@
+namespace Agilent.B1500.GuiModels.Composition
+{
+    public delegate void ParamEditSortEventHandler(object sender, ParamEditSortEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Agilent.B1500.GuiModels
+{
+    public delegate void MouseTrackedEventHandler(object sender, MouseTrackedEventArgs e);
+}

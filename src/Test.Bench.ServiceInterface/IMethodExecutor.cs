@@ -1,0 +1,7 @@
+namespace Agilent.B1500.Test.Bench.ServiceInterface
+{
+
+    public interface IMethodExecutor<T>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Agilent.B1500.Test.Methods.TracerTest.ServiceInterface
+{
+
+    public interface IOptions
+    {
+        ITracerTestOptions TracerTestOptions { get; }
+    }
+}
