@@ -60,9 +60,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
          this.trackingTrace.ThicknessChanged += new EventHandler(this.Preview);
          this.referenceTrace.ColorChanged += new EventHandler(this.Preview);
          this.referenceTrace.ThicknessChanged += new EventHandler(this.Preview);
-         this.markerEng.CheckedChanged += new EventHandler(this.Preview);
-         this.monitorEng.CheckedChanged += new EventHandler(this.Preview);
-         this.interceptEng.CheckedChanged += new EventHandler(this.Preview);
+         this.markerEng.CheckedChanged += new EventHandler(this.SelectFormat);
+         this.markerSci.CheckedChanged += new EventHandler(this.SelectFormat);
+         this.monitorEng.CheckedChanged += new EventHandler(this.SelectFormat);
+         this.monitorSci.CheckedChanged += new EventHandler(this.SelectFormat);
+         this.interceptEng.CheckedChanged += new EventHandler(this.SelectFormat);
+         this.interceptSci.CheckedChanged += new EventHandler(this.SelectFormat);
          this.markerDigits.Coordinator.ValueChanged += new EventHandler(this.Preview);
          this.monitorDigits.Coordinator.ValueChanged += new EventHandler(this.Preview);
          this.interceptDigits.Coordinator.ValueChanged += new EventHandler(this.Preview);
@@ -167,6 +170,22 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.previewing = true;
          }
          this.UpdateGuiState();
+      }
+
+      /// <summary>
+      /// Switching a format unchecks one radio button and checks the other; only the checked one
+      /// pushes the preview, so a switch is previewed once.
+      /// </summary>
+      private void SelectFormat(object sender, EventArgs args)
+      {
+         if (((RadioButton)sender).Checked)
+         {
+            this.Preview(sender, args);
+         }
+         else
+         {
+            this.UpdateGuiState();
+         }
       }
 
       /// <summary>

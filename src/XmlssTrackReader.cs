@@ -19,7 +19,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// <param name="stream">The stream.</param>
         public XmlssTrackReader(System.IO.Stream stream)
         {
-            reader = XmlReader.Create(Typesafe.ThrowForNull(stream));
+            reader = XmlReader.Create(Typesafe.ThrowForNull(stream), new XmlReaderSettings { CloseInput = true });
         }
 
         protected override void Dispose(bool disposing)

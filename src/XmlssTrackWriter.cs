@@ -18,7 +18,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// <param name="stream">The stream.</param>
         public XmlssTrackWriter(System.IO.Stream stream)
         {
-            this.writer = XmlWriter.Create(Typesafe.ThrowForNull(stream));
+            this.writer = XmlWriter.Create(Typesafe.ThrowForNull(stream), new XmlWriterSettings { CloseOutput = true });
         }
 
         protected override void Dispose(bool disposing)

@@ -1,0 +1,79 @@
+// Stands in for the instrument's recorder of measured tracks (the history, oldest first).
+using System;
+using System.Collections.Generic;
+using Agilent.B1500.DataModels;
+using Agilent.B1500.Test.Methods.TracerTest.ServiceInterface;
+
+namespace TracerHost
+{
+    /// <summary>
+    /// Always knows the last track. While recording it also keeps a history: a track enters it
+    /// when its time stamp is at least the interval after the last one kept, and the oldest
+    /// tracks go beyond the depth.
+    /// </summary>
+    internal class TraceRecorder : ITraceRecorder
+    {
+        private readonly List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>> history = new List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>>();
+        private KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> last =
+            new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(new TraceTrackKey(), new ExtendedSample<IQualifiedDouble>[0][]);
+        private int depth = 100;
+
+        public bool Recording { get; set; }
+
+        public TimeSpan Interval { get; set; }
+
+        public int Depth
+        {
+            get { return depth; }
+            set
+            {
+                lock (history)
+                {
+                    depth = value < 1 ? 1 : value;
+                    Trim();
+                }
+            }
+        }
+
+        public int Count
+        {
+            get { lock (history) return history.Count; }
+        }
+
+        public KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> RecallAt(int index)
+        {
+            lock (history) return history[index];
+        }
+
+        public KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> GetLastTrack()
+        {
+            lock (history) return last;
+        }
+
+        public void Track(KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> track)
+        {
+            lock (history)
+            {
+                last = track;
+                if (Recording && (history.Count == 0 || track.Key.TimeStamp - history[history.Count - 1].Key.TimeStamp >= Interval))
+                {
+                    history.Add(track);
+                    Trim();
+                }
+            }
+        }
+
+        public void RemoveAll()
+        {
+            lock (history) history.Clear();
+        }
+
+        private void Trim()
+        {
+            if (history.Count > depth)
+            {
+                history.RemoveRange(0, history.Count - depth);
+            }
+        }
+    }
+}
