@@ -10,7 +10,8 @@ namespace TracerHost
     /// <summary>
     /// A run makes passes; a pass steps the secondary sweep, and at each secondary step forces
     /// the primary sweep point by point with the bias channels held, measuring every channel.
-    /// Trace hands out the current step's curve after each point (a few milliseconds apart), and
+    /// Trace hands out the current step's curve after each point (a few milliseconds apart) with
+    /// the scope's range widened to hold the pass's readings, and
     /// the end of the run after the last pass or after Cancel or Abort. Each finished (or stopped)
     /// pass goes as a track to the tracker and the recorder.
     /// </summary>
@@ -233,8 +234,12 @@ namespace TracerHost
             samples = new List<Sample<double, double>>();
             rows = new List<ExtendedSample<IQualifiedDouble>>();
             steps = new List<ExtendedSample<IQualifiedDouble>[]>();
-            x0 = y0 = double.MaxValue;
-            x1 = y1 = double.MinValue;
+            // The range shown is the scope's, widened to hold the readings.
+            Range<double, double> shown = Scope.Range;
+            x0 = Math.Min(shown.Minimum.X, shown.Maximum.X);
+            x1 = Math.Max(shown.Minimum.X, shown.Maximum.X);
+            y0 = Math.Min(shown.Minimum.Y, shown.Maximum.Y);
+            y1 = Math.Max(shown.Minimum.Y, shown.Maximum.Y);
         }
 
         private void Store()

@@ -27,7 +27,7 @@ namespace TracerHost
             switch (key.Key + "/" + key.Value)
             {
                 case Transistor + "/" + OutputCurves:
-                    Sweep(Add(t, "SMU1", ChannelAssignment.Voltage, ChannelAssignment.Primary).PrimaryFunction, 0, 3, 0.1);
+                    Sweep(Add(t, "SMU1", ChannelAssignment.Voltage, ChannelAssignment.Primary).PrimaryFunction, 0, 3, 0.01);
                     Sweep(Add(t, "SMU2", ChannelAssignment.Voltage, ChannelAssignment.Secondary).SecondaryFunction, 1, 3, 1e-3);
                     Add(t, "SMU3", ChannelAssignment.Common, ChannelAssignment.Constant);
                     Add(t, "SMU4", ChannelAssignment.Voltage, ChannelAssignment.Constant);
