@@ -2,6 +2,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TracerTest.Tests")]
+
 namespace TracerHost
 {
     internal static class Program
