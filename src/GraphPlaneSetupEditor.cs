@@ -514,7 +514,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
 		public RangeD[] GetCurrentRanges()
 		{
-			RangeD[] current = new RangeD[] { plane.Horizontal.Setting.ScaleRange, plane.Vertical.Setting.ScaleRange };
+			// An axis that is not zoomed is handed back empty, so RunTimeAutoScaleTo leaves it
+			// following the trace ranges instead of pinning it at the range of the moment.
+			RangeD[] current = new RangeD[] { plane.Horizontal.Setting.Zoomed ? plane.Horizontal.Setting.ScaleRange : new RangeD(), plane.Vertical.Setting.Zoomed ? plane.Vertical.Setting.ScaleRange : new RangeD() };
 			return current;
 		}
 

@@ -19,9 +19,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			Typesafe.ThrowForNull (scene);
 
 			this.condition = condition;
-			// The condition is reset before subscribing, so any state change raised by the reset
-			// is not seen here.
-			this.condition.Reset ();
+			// The condition is brought up to date with its stop range before subscribing, so an
+			// area set before the graph was set up again stays set.
+			this.condition.Update ();
 			this.condition.StateChanged += condition_StateChanged;
 
 			this.grid = grid;
@@ -39,7 +39,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
 		public void PreRender ()
 		{
-			renderer.PreRender (grid.Definition, grid.Mapper, area.Horizontal, area.Vertical);
+			RangeD horizontal, vertical;
+			condition.GetArea (out horizontal, out vertical);
+			renderer.PreRender (grid.Definition, grid.Mapper, horizontal, vertical);
 		}
 
 		public void Dispose ()

@@ -420,8 +420,10 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			if (min ==  max) {
 				return;
 			}
-			if (gridCount < 1) {
-				gridCount = 1;
+			// Without ticks (a linear span under 10p) the grid's usual ten divisions are used: a
+			// single division starts on a multiple of the interval and can never straddle zero.
+			if (gridCount < 2) {
+				gridCount = 10;
 			}
 
 			double interval = (max - min) / (double)gridCount;

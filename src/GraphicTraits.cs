@@ -88,13 +88,13 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.workingTrace = this.ReadPen(info, "workingTrace");
 			this.trackingTrace = this.ReadPen(info, "trackingTrace");
 			this.referenceTrace = this.ReadPen(info, "referenceTrace");
-			this.markerFormat = (NumberDisplayFormat) info.GetInt32("markerFormat");
-			this.markerDigits = info.GetInt32("markerDigits");
-			this.monitorFormat = (NumberDisplayFormat) info.GetInt32("monitorFormat");
-			this.monitorDigits = info.GetInt32("monitorDigits");
-			this.interceptFormat = (NumberDisplayFormat) info.GetInt32("interceptFormat");
-			this.interceptDigits = info.GetInt32("interceptDigits");
-			this.previousTraceDisplay = (TraceDisplayMethod) info.GetInt32("previousTraceDisplay");
+			this.markerFormat = (NumberDisplayFormat) this.ReadInt32(info, "markerFormat");
+			this.markerDigits = this.ReadInt32(info, "markerDigits");
+			this.monitorFormat = (NumberDisplayFormat) this.ReadInt32(info, "monitorFormat");
+			this.monitorDigits = this.ReadInt32(info, "monitorDigits");
+			this.interceptFormat = (NumberDisplayFormat) this.ReadInt32(info, "interceptFormat");
+			this.interceptDigits = this.ReadInt32(info, "interceptDigits");
+			this.previousTraceDisplay = (TraceDisplayMethod) this.ReadInt32(info, "previousTraceDisplay");
 		}
 
 		/// <summary>

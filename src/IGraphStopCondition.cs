@@ -32,6 +32,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         void SetArea(RangeD horizontal, RangeD vertical);
 
         /// <summary>
+        /// The area set, or NaN ranges while there is none in force.
+        /// </summary>
+        void GetArea(out RangeD horizontal, out RangeD vertical);
+
+        /// <summary>
         /// 
         /// </summary>
         event EventHandler StateChanged;

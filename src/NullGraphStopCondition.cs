@@ -3,7 +3,7 @@
 namespace Agilent.B1500.Test.Operation.TracerTest
 {
 	/// <summary>
-	/// Stop condition that is always Disabled and ignores updates, resets and areas.
+	/// Stop condition that is always Disabled, ignores updates, resets and areas, and has no area.
 	/// </summary>
 	public class NullGraphStopCondition : IGraphStopCondition
 	{
@@ -25,6 +25,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		
 		public void SetArea( RangeD horizontal, RangeD vertical )
 		{}
+		
+		public void GetArea( out RangeD horizontal, out RangeD vertical )
+		{ horizontal = vertical = new RangeD( double.NaN, double.NaN ); }
 		#endregion
 	}
 }

@@ -168,6 +168,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             catch (NlsException e)
             {
                 this.messenger.Notify(e);
+                this.operabilityChanged(this, EventArgs.Empty);
 
                 return false;
             }

@@ -27,10 +27,11 @@ namespace TracerHost
             get { return operations.Length; }
         }
 
+        /// <summary>Hands out and takes copies, so an edit takes effect (and is seen as a change) only once it is set back.</summary>
         public ArithmeticBinomialOperation this[int index]
         {
-            get { return operations[index]; }
-            set { operations[index] = value; }
+            get { return Copy(operations[index]); }
+            set { operations[index] = Copy(value); }
         }
 
         /// <summary>The operations in use that have an ID.</summary>
@@ -53,6 +54,11 @@ namespace TracerHost
                 case ArithmeticBinomialOperation.Arithmetics.Multiply: return lhs * rhs;
                 default: return rhs == 0 ? double.NaN : lhs / rhs;
             }
+        }
+
+        private static ArithmeticBinomialOperation Copy(ArithmeticBinomialOperation x)
+        {
+            return new ArithmeticBinomialOperation(x.ID) { Unit = x.Unit, Lhs = x.Lhs, Arithmetic = x.Arithmetic, Rhs = x.Rhs, Enabled = x.Enabled };
         }
 
         private static double Operand(string operand, Func<string, double> value)

@@ -17,6 +17,7 @@ namespace TracerHost
         private const string TestDescription = "Curves of a transistor on four source/measure channels.";
 
         private readonly IOptions options;
+        private readonly TraceRecorder recorder = new TraceRecorder();
 
         public BenchFixture(IOptions options)
         {
@@ -31,10 +32,10 @@ namespace TracerHost
             return Presets.Maps();
         }
 
-        /// <summary>Replaces the setup by a new one wired as chosen.</summary>
+        /// <summary>Replaces the setup by a new one wired as chosen; the recorder of measured tracks stays.</summary>
         public void ApplyConfiguration(KeyValuePair<string, string> configuration)
         {
-            Setup = new TracerSetup(configuration.Value, new TestProfile(TestName, TestDescription), Presets.Create(configuration, options));
+            Setup = new TracerSetup(configuration.Value, new TestProfile(TestName, TestDescription), Presets.Create(configuration, options, recorder));
         }
 
         public void StoreGraphicTraits(byte[] traits)

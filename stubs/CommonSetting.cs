@@ -14,9 +14,12 @@ namespace TracerHost
         public CommonSetting(IvTracer tracer)
         {
             this.tracer = tracer;
-            PulseCommon = new PulseCommonSetting(this, new DirectSampling(tracer));
+            Sampling = new CommonDirectSampling(tracer);
+            PulseCommon = new PulseCommonSetting(this, Sampling);
             StepCommon = new StepCommonSetting();
         }
+
+        public CommonDirectSampling Sampling { get; private set; }
 
         public PulseCommonSetting PulseCommon { get; private set; }
 

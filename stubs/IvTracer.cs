@@ -11,7 +11,7 @@ namespace TracerHost
     /// A run makes passes; a pass steps the secondary sweep, and at each secondary step forces
     /// the primary sweep point by point with the bias channels held, measuring every channel.
     /// Trace hands out the current step's curve after each point (a few milliseconds apart) with
-    /// the scope's range widened to hold the pass's readings, and
+    /// the range of the run's readings so far, and
     /// the end of the run after the last pass or after Cancel or Abort. Each finished (or stopped)
     /// pass goes as a track to the tracker and the recorder.
     /// </summary>
@@ -23,7 +23,7 @@ namespace TracerHost
 
         private readonly IOptions options;
         private readonly TraceTracker tracker = new TraceTracker();
-        private readonly TraceRecorder recorder = new TraceRecorder();
+        private readonly TraceRecorder recorder;
         private readonly TraceExposure exposure = new TraceExposure();
         private readonly StopCondition stopCondition = new StopCondition();
         private readonly ArithmeticSetting arithmetics = new ArithmeticSetting();
@@ -40,9 +40,11 @@ namespace TracerHost
         private List<ExtendedSample<IQualifiedDouble>[]> steps;
         private double x0, x1, y0, y1;
 
-        public IvTracer(IOptions options)
+        /// <summary>The recorder is the instrument's, so it is handed in and outlives a change of configuration.</summary>
+        public IvTracer(IOptions options, TraceRecorder recorder)
         {
             this.options = options;
+            this.recorder = recorder;
             Configuration = new ChannelConfiguration(this);
             Detached = new ChannelAssignment(Configuration, new Descriptor(), ChannelAssignment.Constant);
             PrimaryCommon = new SweepCommonSetting(31, 1001);
@@ -225,6 +227,9 @@ namespace TracerHost
             plan = null;
             done = false;
             stopping = false;
+            // The range shown is the readings' own: it starts empty and widens with each reading of the run.
+            x0 = y0 = double.MaxValue;
+            x1 = y1 = double.MinValue;
         }
 
         private void Begin()
@@ -234,12 +239,6 @@ namespace TracerHost
             samples = new List<Sample<double, double>>();
             rows = new List<ExtendedSample<IQualifiedDouble>>();
             steps = new List<ExtendedSample<IQualifiedDouble>[]>();
-            // The range shown is the scope's, widened to hold the readings.
-            Range<double, double> shown = Scope.Range;
-            x0 = Math.Min(shown.Minimum.X, shown.Maximum.X);
-            x1 = Math.Max(shown.Minimum.X, shown.Maximum.X);
-            y0 = Math.Min(shown.Minimum.Y, shown.Maximum.Y);
-            y1 = Math.Max(shown.Minimum.Y, shown.Maximum.Y);
         }
 
         private void Store()
@@ -264,7 +263,7 @@ namespace TracerHost
         /// </summary>
         private void Sample(Force[] forces)
         {
-            PulseCommonSetting window = CommonSetting.PulseCommon;
+            CommonDirectSampling window = CommonSetting.Sampling;
             double period = CommonSetting.Period;
             double[] times = new double[SamplingPoints];
             double[][] v = new double[Instrument.Channels][], i = new double[Instrument.Channels][];
@@ -357,9 +356,9 @@ namespace TracerHost
                 bool? all = tracer.CommonSetting.AcquireAllData;
                 AcquireAll = all ?? tracer.options.TracerTestOptions.AcquireAllDataAsDefault;
 
-                PulseCommonSetting window = tracer.CommonSetting.PulseCommon;
-                ArmedStep = Math.Min((int)window.ArmingStepCount.Value, Steps) - 1;
-                ArmedPoint = Math.Min((int)window.ArmingEventCount.Value, Points) - 1;
+                CommonDirectSampling window = tracer.CommonSetting.Sampling;
+                ArmedStep = Math.Min((int)window.ArmingEventCount.Value, Steps) - 1;
+                ArmedPoint = Math.Min((int)window.ArmingStepCount.Value, Points) - 1;
             }
 
             public List<ChannelAssignment> Channels { get; private set; }

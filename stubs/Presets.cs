@@ -21,9 +21,9 @@ namespace TracerHost
         }
 
         /// <summary>A tracer wired as the entry says; an unknown entry gives an ArgumentException.</summary>
-        public static IvTracer Create(KeyValuePair<string, string> key, IOptions options)
+        public static IvTracer Create(KeyValuePair<string, string> key, IOptions options, TraceRecorder recorder)
         {
-            IvTracer t = new IvTracer(options);
+            IvTracer t = new IvTracer(options, recorder);
             switch (key.Key + "/" + key.Value)
             {
                 case Transistor + "/" + OutputCurves:

@@ -1,4 +1,4 @@
-// Stands in for the instrument's pulse timing and its direct-sampling (waveform monitor) setting.
+// Stands in for the instrument's pulse timing and its monitor setting.
 using Agilent.B1500.DataModels;
 using Agilent.B1500.Test.Methods.TracerTest.ServiceInterface;
 
@@ -6,20 +6,14 @@ namespace TracerHost
 {
     /// <summary>
     /// The pulse period and the measurement window within it; as the monitor setting it also
-    /// gives the window actually in use and the direct-sampling window: Delay and Duration from
-    /// the start of the armed point, armed at the given primary (event) and secondary (step)
-    /// point, counted from 1.
+    /// gives the window actually in use and the common direct sampling.
     /// </summary>
-    internal class PulseCommonSetting : ISmuPulseCommonSetting, ISmuDirectSamplingCommonSetting
+    internal class PulseCommonSetting : ISmuPulseCommonSetting
     {
         private readonly CommonSetting common;
         private IQualifiedDouble period = StepCommonSetting.Time(10e-3, 1e-3, 10);
         private IQualifiedDouble apertureTime = StepCommonSetting.Time(2e-4, 2e-5, 10);
         private IQualifiedDouble apertureDelay = StepCommonSetting.Time(7e-4, 0, 10);
-        private IQualifiedDouble delay = StepCommonSetting.Time(-1e-3, -10, 10);
-        private IQualifiedDouble duration = StepCommonSetting.Time(12e-3, 1e-4, 10);
-        private IQualifiedDouble armingEvent = Quantities.Count(1, 1, 1001);
-        private IQualifiedDouble armingStep = Quantities.Count(1, 1, 128);
 
         public PulseCommonSetting(CommonSetting common, ISmuDirectSampling sampling)
         {
@@ -79,54 +73,5 @@ namespace TracerHost
         }
 
         public ISmuDirectSampling DirectSampling { get; private set; }
-
-        /// <summary>From the start of the armed point; at most a duration before it.</summary>
-        public IQualifiedDouble Delay
-        {
-            get { return delay; }
-            set { delay = StepCommonSetting.Time(Quantities.Of(value, delay.Value), -duration.Value, 10); }
-        }
-
-        public IQualifiedDouble[] Delays
-        {
-            get { return Quantities.List(Quantities.TimeResolution, -1e-3, 0, 1e-3, 5e-3); }
-        }
-
-        public IQualifiedDouble Duration
-        {
-            get { return duration; }
-            set
-            {
-                duration = StepCommonSetting.Time(Quantities.Of(value, duration.Value), 1e-4, 10);
-                delay = StepCommonSetting.Time(delay.Value, -duration.Value, 10);
-            }
-        }
-
-        public IQualifiedDouble[] Durations
-        {
-            get { return Quantities.List(Quantities.TimeResolution, 1e-3, 5e-3, 12e-3, 50e-3, 0.1); }
-        }
-
-        public IQualifiedDouble ArmingEventCount
-        {
-            get { return armingEvent; }
-            set { armingEvent = Quantities.Count(Quantities.Of(value, armingEvent.Value), 1, 1001); }
-        }
-
-        public IQualifiedDouble[] ArmingEventCounts
-        {
-            get { return Quantities.List(1, 1, 2, 5, 11, 21); }
-        }
-
-        public IQualifiedDouble ArmingStepCount
-        {
-            get { return armingStep; }
-            set { armingStep = Quantities.Count(Quantities.Of(value, armingStep.Value), 1, 128); }
-        }
-
-        public IQualifiedDouble[] ArmingStepCounts
-        {
-            get { return Quantities.List(1, 1, 2, 3, 5); }
-        }
     }
 }

@@ -7,13 +7,12 @@ namespace TracerHost
 {
     /// <summary>
     /// Reference tracks in the order they were added, each shown or not (the key's Exposing) and
-    /// inverted or not. The key type offers no way to set Inverting, so an inverted track is
-    /// handed out as a copy with X and Y negated.
+    /// inverted or not (the key's Inverting). The values are kept as added; a recalled track is a
+    /// copy, since the module negates the values of an inverted track in place.
     /// </summary>
     internal class TraceExposure : ITraceExposure
     {
         private readonly List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>> tracks = new List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>>();
-        private readonly List<bool> inverted = new List<bool>();
 
         public int Count
         {
@@ -28,13 +27,11 @@ namespace TracerHost
         public void Track(KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> track)
         {
             tracks.Add(track);
-            inverted.Add(false);
         }
 
         public KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> RecallAt(int index)
         {
-            KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> track = tracks[index];
-            return inverted[index] ? new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(track.Key, Negate(track.Value)) : track;
+            return new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(tracks[index].Key, Copy(tracks[index].Value));
         }
 
         public KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> ExposeAt(int index, bool exposing)
@@ -45,17 +42,17 @@ namespace TracerHost
 
         public KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> InvertAt(int index, bool inverting)
         {
-            inverted[index] = inverting;
+            TraceTrackKey key = tracks[index].Key;
+            tracks[index] = new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(new TraceTrackKey(key, key.Exposing, inverting), tracks[index].Value);
             return RecallAt(index);
         }
 
         public void RemoveAt(int index)
         {
             tracks.RemoveAt(index);
-            inverted.RemoveAt(index);
         }
 
-        private static ExtendedSample<IQualifiedDouble>[][] Negate(ExtendedSample<IQualifiedDouble>[][] steps)
+        private static ExtendedSample<IQualifiedDouble>[][] Copy(ExtendedSample<IQualifiedDouble>[][] steps)
         {
             ExtendedSample<IQualifiedDouble>[][] copy = new ExtendedSample<IQualifiedDouble>[steps.Length][];
             for (int i = 0; i < steps.Length; i++)
@@ -63,9 +60,11 @@ namespace TracerHost
                 copy[i] = new ExtendedSample<IQualifiedDouble>[steps[i].Length];
                 for (int j = 0; j < steps[i].Length; j++)
                 {
-                    IQualifiedDouble[] data = (IQualifiedDouble[])steps[i][j].Data.Clone();
-                    data[0] = new QualifiedDouble(-data[0].Value, data[0].SignificantDigits, data[0].Resolution, data[0].Validity);
-                    data[1] = new QualifiedDouble(-data[1].Value, data[1].SignificantDigits, data[1].Resolution, data[1].Validity);
+                    IQualifiedDouble[] data = new IQualifiedDouble[steps[i][j].Data.Length];
+                    for (int k = 0; k < data.Length; k++)
+                    {
+                        data[k] = new QualifiedDouble(steps[i][j].Data[k]);
+                    }
                     copy[i][j] = new ExtendedSample<IQualifiedDouble>(data);
                 }
             }

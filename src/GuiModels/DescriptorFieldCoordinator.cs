@@ -156,8 +156,14 @@ namespace Agilent.B1500.GuiModels
             return null;
         }
 
+        /// <summary>
+        /// The editors assert only a value change after a change that may also alter the choices
+        /// (a unit gone from the bias list, a mode that narrows the functions), so the list is read
+        /// again too.
+        /// </summary>
         private void ProxyValueChangeAsserted(object sender, EventArgs e)
         {
+            this.ShowCandidates();
             this.Show();
         }
 

@@ -46,6 +46,15 @@ namespace Agilent.B1500.Test.Methods.TracerTest.ServiceInterface
         }
 
         /// <summary>
+        /// A copy of the key with Exposing and Inverting set to the given values.
+        /// </summary>
+        public TraceTrackKey(TraceTrackKey key, bool exposing, bool inverting)
+            : this(key, exposing)
+        {
+            this.inverting = inverting;
+        }
+
+        /// <summary>
         /// The column names in the order of ExtendedSample.Data.
         /// </summary>
         public IList<string> Keys
