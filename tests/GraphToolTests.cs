@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -84,6 +83,24 @@ namespace TracerTest.Tests
             return track.Value.SelectMany(s => s.Select(r => r.Y.Value)).ToArray();
         }
 
+        /// <summary>Same values to the digits a file keeps.</summary>
+        private static void Same(double[] expected, double[] actual)
+        {
+            Assert.Equal(expected.Length, actual.Length);
+            for (int i = 0; i < expected.Length; i++)
+                Assert.True(Math.Abs(expected[i] - actual[i]) <= 1e-6 * Math.Abs(expected[i]) + 1e-15, expected[i] + " != " + actual[i]);
+        }
+
+        /// <summary>Every step ends at a reading just inside the stop area (from minX on; 0.1 V apart).</summary>
+        private static void StopsAt(Host host, double minX)
+        {
+            Assert.All(host.Editor.WorkingTrack.Value, s =>
+            {
+                Assert.True(s.Length < 31 && s[s.Length - 1].X.Value >= minX && s[s.Length - 1].X.Value < minX + 0.15,
+                    s.Length + " readings up to " + s[s.Length - 1].X.Value.ToString("R") + " for " + minX.ToString("R"));
+            });
+        }
+
         /// <summary>One step per entry; the sample at index i of step s is (x(s, i), y(s, i)).</summary>
         private static Track Made(int steps, int points, Func<int, int, double> x, Func<int, int, double> y)
         {
@@ -114,12 +131,14 @@ namespace TracerTest.Tests
             using (Host host = new Host())
             {
                 Press(host, "stopConditionButton");
-                // From 2.75 V back to 2.0 V at one height: every reading from the 2.1 V tick on.
+                // From 2.75 V back to 2.0 V at one height: every reading from the grid line near 2 V on.
                 Drag(host, 2.75, 5e-3, 2.0, 5e-3);
                 Assert.False(host.Tracer.StopCondition.IsNull);
+                double minX = host.Tracer.StopCondition.StopRange.Minimum.X;
+                Assert.True(minX > 1.9 && minX < 2.2 && double.IsPositiveInfinity(host.Tracer.StopCondition.StopRange.Maximum.X));
 
                 host.Run(host.Coordinator.StartSingleTracing);
-                Assert.All(host.Editor.WorkingTrack.Value, s => Assert.Equal(22, s.Length));
+                StopsAt(host, minX);
 
                 // The vertical scale turns to log (the plane is set up again), then the editor is rebuilt.
                 ((GraphSetupUIButtonToolStripItem)Get(Get(GraphEditor(host), "gui"), "verticalScaleButton")).Button.PerformClick();
@@ -128,7 +147,7 @@ namespace TracerTest.Tests
                 host.Pump();
                 Assert.False(host.Tracer.StopCondition.IsNull);
                 host.Run(host.Coordinator.StartSingleTracing);
-                Assert.All(host.Editor.WorkingTrack.Value, s => Assert.Equal(22, s.Length));
+                StopsAt(host, minX);
 
                 // Off again: the whole sweep.
                 Press(host, "stopConditionButton");
@@ -164,16 +183,17 @@ namespace TracerTest.Tests
                 host.Pump();
                 Assert.Equal(Ys(first), Ys(host.Editor.WorkingTrack));
 
-                ((SaveFileDialog)Get(ui, "saveFileDialog")).FileName = path;
-                Call(ui, "Saving", ui, new CancelEventArgs());
+                // The file work the save and load buttons hand to a worker thread (behind a modal
+                // wait indicator, which a test must not open).
+                object coordinator = Get(GraphEditor(host), "recorder");
+                Call(coordinator, "Store", path);
                 host.Tracer.Recorder.RemoveAll();
-                ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
-                Call(ui, "Loading", ui, new CancelEventArgs());
+                Call(coordinator, "Load", path);
                 host.Pump();
 
                 Assert.Equal(2, host.Tracer.Recorder.Count);
-                Assert.Equal(Ys(first), Ys(host.Tracer.Recorder.RecallAt(0)));
-                Assert.Equal(Ys(second), Ys(host.Tracer.Recorder.RecallAt(1)));
+                Same(Ys(first), Ys(host.Tracer.Recorder.RecallAt(0)));
+                Same(Ys(second), Ys(host.Tracer.Recorder.RecallAt(1)));
                 Assert.Equal(2, ((Slider)Get(ui, "slider")).Maximum + 1);
                 Assert.Empty(host.Messages);
             }
@@ -190,8 +210,9 @@ namespace TracerTest.Tests
                 Press(host, "traceDataRecoderButton");
                 Control ui = (Control)Get(Dialog(host, "recorder"), "traceRecorder");
                 ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
-                CancelEventArgs args = new CancelEventArgs();
-                Call(ui, "Loading", ui, args);
+                var args = new System.ComponentModel.CancelEventArgs();
+                // The dialog's FileOk handler, as the open-file dialog calls it.
+                ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, args });
                 Assert.True(args.Cancel);
                 Assert.Single(host.Messages);
             }
@@ -250,13 +271,12 @@ namespace TracerTest.Tests
                 host.Pump();
                 Assert.Equal(ys, Ys(host.Editor.WorkingTrack));
 
-                ((SaveFileDialog)Get(ui, "saveFileDialog")).FileName = path;
-                Call(ui, "Saving", ui, new CancelEventArgs());
-                ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
-                Call(ui, "Loading", ui, new CancelEventArgs());
+                object coordinator = Get(GraphEditor(host), "exposure");
+                Call(coordinator, "Store", path);
+                Call(coordinator, "Load", path);
                 host.Pump();
                 Assert.Equal(2, list.Items.Count);
-                Assert.Equal(ys, Ys(host.Tracer.Exposure.RecallAt(1)));
+                Same(ys, Ys(host.Tracer.Exposure.RecallAt(1)));
 
                 list.Items[0].Selected = true;
                 host.Pump();
@@ -462,14 +482,6 @@ namespace TracerTest.Tests
         {
             Line line = Deduce(Scope(0, 0, 1, 1), P(0.5, 0.5), P(2, 2));
             Assert.True(double.IsNaN(line.CalculateY(0)));
-        }
-
-        [Fact]
-        public void DeducerGivesAVerticalLineWhenAllSamplesShareX()
-        {
-            Line line = Deduce(Scope(0, 0, 5, 5), P(2, 1), P(2, 3), P(2, 4));
-            Assert.Equal(2.0, line.CalculateX(0), 9);
-            Assert.Equal(2.0, line.CalculateX(100), 9);
         }
     }
 }

@@ -5,14 +5,14 @@ namespace Agilent.B1500.GuiModels.Applications
 {
     /// <summary>
     /// A small borderless window saying "Please wait..." while a worker thread runs. The worker
-    /// calls End when it finishes; the window then closes on its own thread. An End that comes
-    /// before the window is shown closes it as soon as it appears. The user cannot close it before then.
+    /// calls End when it finishes; a timer of the window's own thread then closes it, so an End
+    /// that comes before the window is shown closes it as soon as it appears. The user cannot
+    /// close it before then.
     /// </summary>
     public class WaitIndicatorForm : Form, IWaitIndicator
     {
-        private readonly object sync = new object();
-        private bool shown;
-        private bool ended;
+        private readonly Timer poll = new Timer();
+        private volatile bool ended;
 
         public WaitIndicatorForm()
         {
@@ -28,43 +28,37 @@ namespace Agilent.B1500.GuiModels.Applications
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Cursor = Cursors.WaitCursor;
+            this.poll.Interval = 50;
+            this.poll.Tick += (sender, args) => { if (this.ended) { this.poll.Stop(); this.Close(); } };
         }
 
         public void End()
         {
-            lock (this.sync)
-            {
-                this.ended = true;
-                if (this.shown)
-                {
-                    this.BeginInvoke(new MethodInvoker(this.Close));
-                }
-            }
+            this.ended = true;
         }
 
-        protected override void OnShown(System.EventArgs e)
+        protected override void OnLoad(System.EventArgs e)
         {
-            base.OnShown(e);
-            lock (this.sync)
-            {
-                this.shown = true;
-                if (this.ended)
-                {
-                    this.Close();
-                }
-            }
+            base.OnLoad(e);
+            this.poll.Start();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            lock (this.sync)
+            if (!this.ended && e.CloseReason == CloseReason.UserClosing)
             {
-                if (!this.ended && e.CloseReason == CloseReason.UserClosing)
-                {
-                    e.Cancel = true;
-                }
+                e.Cancel = true;
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.poll.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
