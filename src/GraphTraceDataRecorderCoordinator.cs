@@ -251,12 +251,17 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		}
 
 		/// <summary>
-		/// RefreshSetting runs on the worker thread here, not on the UI thread.
+		/// RefreshSetting runs on the worker thread here, not on the UI thread, also after a file
+		/// that fails part way, so the slider matches what is left.
 		/// </summary>
 		private void Load(string path)
 		{
-			this.recorder.LoadTrackListFrom(path);
-			RefreshSetting();
+			try {
+				this.recorder.LoadTrackListFrom(path);
+			}
+			finally {
+				RefreshSetting();
+			}
 		}
 
 		private void Store(object sender, Agilent.B1500.GuiModels.Applications.FileOp.EventArgs args)

@@ -253,7 +253,7 @@ namespace TracerHost
             }
             KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> track = new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(key, steps.ToArray());
             tracker.Track(track);
-            recorder.Track(track);
+            recorder.Record(track);
         }
 
         /// <summary>

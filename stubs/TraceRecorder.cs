@@ -7,9 +7,9 @@ using Agilent.B1500.Test.Methods.TracerTest.ServiceInterface;
 namespace TracerHost
 {
     /// <summary>
-    /// Always knows the last track. While recording it also keeps a history: a track enters it
-    /// when its time stamp is at least the interval after the last one kept, and the oldest
-    /// tracks go beyond the depth.
+    /// Always knows the last track. While recording it also keeps a history of the runs: a run
+    /// enters it when its time stamp is at least the interval after the last one kept. A track
+    /// handed in (a loaded history) always enters it. The oldest tracks go beyond the depth.
     /// </summary>
     internal class TraceRecorder : ITraceRecorder
     {
@@ -55,11 +55,21 @@ namespace TracerHost
             lock (history)
             {
                 last = track;
+                history.Add(track);
+                Trim();
+            }
+        }
+
+        /// <summary>A run of the tracer.</summary>
+        public void Record(KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> track)
+        {
+            lock (history)
+            {
                 if (Recording && (history.Count == 0 || track.Key.TimeStamp - history[history.Count - 1].Key.TimeStamp >= Interval))
                 {
-                    history.Add(track);
-                    Trim();
+                    Track(track);
                 }
+                last = track;
             }
         }
 

@@ -188,6 +188,8 @@ namespace TracerTest.Tests
                 object coordinator = Get(GraphEditor(host), "recorder");
                 Call(coordinator, "Store", path);
                 host.Tracer.Recorder.RemoveAll();
+                // A history loads back whether or not recording is on.
+                ((ToolStripButton)Get(ui, "recordingButton")).PerformClick();
                 Call(coordinator, "Load", path);
                 host.Pump();
 
@@ -207,6 +209,10 @@ namespace TracerTest.Tests
             File.WriteAllText(path, "V1,I1\n0,0\n");
             using (Host host = new Host())
             {
+                host.Tracer.Recorder.Recording = true;
+                host.Tracer.Recorder.Interval = TimeSpan.Zero;
+                host.Run(host.Coordinator.StartSingleTracing);
+                host.Run(host.Coordinator.StartSingleTracing);
                 Press(host, "traceDataRecoderButton");
                 Control ui = (Control)Get(Dialog(host, "recorder"), "traceRecorder");
                 ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
@@ -215,6 +221,8 @@ namespace TracerTest.Tests
                 ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, args });
                 Assert.True(args.Cancel);
                 Assert.Single(host.Messages);
+                // The slider matches the history that is left (it keeps one slot when empty).
+                Assert.Equal(Math.Max(1, host.Tracer.Recorder.Count), ((Slider)Get(ui, "slider")).Maximum + 1);
             }
             File.Delete(path);
         }
