@@ -28,7 +28,7 @@ namespace TracerHost
         public IQualifiedDouble Source
         {
             get { return channel.Grounded ? channel.Forced(0) : source; }
-            set { source = Polar(Quantities.Of(value, source.Value)); }
+            set { source = channel.Forced(Quantities.Of(value, source.Value), limitation); }
         }
 
         public IQualifiedDouble[] Sources
@@ -64,17 +64,8 @@ namespace TracerHost
             set
             {
                 limitation = value;
-                source = Polar(source.Value);
+                source = channel.Forced(source.Value, limitation);
             }
-        }
-
-        private IQualifiedDouble Polar(double value)
-        {
-            if (limitation == LimitationByPolarity.Positive && value < 0 || limitation == LimitationByPolarity.Negative && value > 0)
-            {
-                value = 0;
-            }
-            return channel.Forced(value);
         }
     }
 }

@@ -84,6 +84,16 @@ namespace TracerHost
                 : Quantities.Make(value, Quantities.VoltageResolution, -Quantities.MaxVoltage, Quantities.MaxVoltage);
         }
 
+        /// <summary>A value of the forced quantity, 0 where its sign is not the one the limitation allows.</summary>
+        public IQualifiedDouble Forced(double value, LimitationByPolarity limitation)
+        {
+            if (limitation == LimitationByPolarity.Positive && value < 0 || limitation == LimitationByPolarity.Negative && value > 0)
+            {
+                value = 0;
+            }
+            return Forced(value);
+        }
+
         /// <summary>A compliance: a current for a voltage source, a voltage for a current source.</summary>
         public IQualifiedDouble Limit(double value)
         {

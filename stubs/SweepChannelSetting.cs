@@ -36,7 +36,7 @@ namespace TracerHost
         public IQualifiedDouble Start
         {
             get { return start; }
-            set { start = Polar(Quantities.Of(value, start.Value)); }
+            set { start = channel.Forced(Quantities.Of(value, start.Value), limitation); }
         }
 
         public IQualifiedDouble[] Starts
@@ -47,7 +47,7 @@ namespace TracerHost
         public IQualifiedDouble Stop
         {
             get { return stop; }
-            set { stop = Polar(Quantities.Of(value, stop.Value)); }
+            set { stop = channel.Forced(Quantities.Of(value, stop.Value), limitation); }
         }
 
         public IQualifiedDouble[] Stops
@@ -105,8 +105,8 @@ namespace TracerHost
             set
             {
                 limitation = value;
-                start = Polar(start.Value);
-                stop = Polar(stop.Value);
+                start = channel.Forced(start.Value, limitation);
+                stop = channel.Forced(stop.Value, limitation);
             }
         }
 
@@ -119,15 +119,6 @@ namespace TracerHost
         public double At(int index, int count)
         {
             return count > 1 ? start.Value + (stop.Value - start.Value) * index / (count - 1) : start.Value;
-        }
-
-        private IQualifiedDouble Polar(double value)
-        {
-            if (limitation == LimitationByPolarity.Positive && value < 0 || limitation == LimitationByPolarity.Negative && value > 0)
-            {
-                value = 0;
-            }
-            return channel.Forced(value);
         }
     }
 }
