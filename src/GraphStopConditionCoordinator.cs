@@ -35,6 +35,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			layer.MouseInput += layer_MouseInput;
 
 			renderer = new GraphStopConditionRenderer ();
+			// Drawn now, so an area kept from before the graph was set up again shows at once.
+			PreRender ();
 		}
 
 		public void PreRender ()

@@ -182,6 +182,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		{
 			switch (this.line.State)
 			{
+				// Setup counts as on too: a tangent line left on would turn this line off at the
+				// first marker move of the drag.
+				case GraphTraceRegressionLineState.Setup:
 				case GraphTraceRegressionLineState.Enabled:
 					this.onTurnedOn(this, EventArgs.Empty);
 					break;

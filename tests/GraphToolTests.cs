@@ -140,6 +140,13 @@ namespace TracerTest.Tests
                 host.Run(host.Coordinator.StartSingleTracing);
                 StopsAt(host, minX);
 
+                // Issue 18: the vertical axis shows I2 (the graph is set up again): the area is drawn at once.
+                ComboBox field = (ComboBox)((Control)((ToolStripControlHost)Get(Get(GraphEditor(host), "gui"), "verticalDataNameField")).Control).Controls[0];
+                field.SelectedIndex = field.Items.IndexOf(field.Items.Cast<object>().First(i => i.ToString() == "I2"));
+                host.Pump();
+                Assert.Equal(GraphStopConditionState.Enabled, ((IGraphStopCondition)Get(GraphEditor(host), "graphStopCondition")).State);
+                Assert.NotEqual(0, ((System.Drawing.Drawing2D.GraphicsPath)Get(Get(Get(Control(host), "stopCondition"), "renderer"), "frame")).PointCount);
+
                 // The vertical scale turns to log (the plane is set up again), then the editor is rebuilt.
                 ((GraphSetupUIButtonToolStripItem)Get(Get(GraphEditor(host), "gui"), "verticalScaleButton")).Button.PerformClick();
                 host.Pump();
@@ -434,10 +441,14 @@ namespace TracerTest.Tests
             using (Host host = new Host())
             {
                 Work(host, StraightLine());
+                IGraphTraceLine line = (IGraphTraceLine)Get(GraphEditor(host), "graphTraceLine");
+                // Issue 18: chosen while the tangent line is on, the regression turns it off and takes the drag.
+                Press(host, "traceTangentLineButton");
                 Press(host, "traceRegressionLineButton");
-                Assert.Equal(GraphTraceRegressionLineState.Setup, ((IGraphTraceLine)Get(GraphEditor(host), "graphTraceLine")).Regression.State);
+                Assert.Equal(GraphTraceRegressionLineState.Setup, line.Regression.State);
+                Assert.False(line.Tangent.LineOn);
                 Drag(host, 1.0, 0.5e-3, 2.5, 7e-3);
-                Assert.Equal(GraphTraceRegressionLineState.Enabled, ((IGraphTraceLine)Get(GraphEditor(host), "graphTraceLine")).Regression.State);
+                Assert.Equal(GraphTraceRegressionLineState.Enabled, line.Regression.State);
                 string[] texts = LineTexts(Get(Get(Get(Control(host), "line"), "regression"), "lineRenderer"));
                 Assert.StartsWith("500", texts[0]);
                 Assert.StartsWith("-1.5", texts[1]);
