@@ -84,6 +84,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.expandedGui = expandedGui;
             //  詳細編集用GUIにパルス測定かどうかを設定しておく。
             this.expandedGui.Pulsed = this.proxy.IsOutputModePulsed;
+            this.expandedGui.OutputVCompOperable = this.proxy.OutputVCompOperable;
             //  詳細編集用GUIのMode欄にプロキシを設定しておく。
             this.expandedGui.ModeFieldCoordinator.Proxy = this.proxy.CreateModeProxy();
             //  詳細編集用GUIのMode欄に変化があったときの応答を設定しておく。
@@ -264,6 +265,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             //  簡易編集用GUIと詳細編集用GUIを更新しておく。
             //  Modeが変更された場合のために、詳細編集用のパルス測定かどうかを更新する。
             this.expandedGui.Pulsed = this.proxy.IsOutputModePulsed;
+            this.expandedGui.OutputVCompOperable = this.proxy.OutputVCompOperable;
             // Pulsed is set from the refreshed proxy before the fields redraw, so the expanded
             // panel shows or hides its pulse fields to match the current mode. A change of
             // polarity also comes through here.

@@ -14,6 +14,7 @@ namespace TracerHost
         private readonly MenuItem saveItem;
         private readonly MenuItem[] editItems = new MenuItem[11];
         private MenuStateList.UserAccountState account = MenuStateList.UserAccountState.AdvancedOperator;
+        private bool fixedLayout;
         private IEditMenu editTarget;
         private FormWindowState lastState;
 
@@ -61,6 +62,9 @@ namespace TracerHost
             Menu = new MainMenu(new MenuItem[] { file, edit, trace, optionMenu, accountMenu });
 
             coordinator.SetOptionMenu(optionMenu);
+            // The module fills the option menu (clearing it first); the host's own item follows.
+            optionMenu.MenuItems.Add("-");
+            optionMenu.MenuItems.Add("Fixed Layout", (s, e) => SetFixedLayout((MenuItem)s));
             coordinator.EditMenuChangeRequest += ChangeEditMenu;
             // A configuration change rebuilds the editor, which then needs the host's settings again.
             coordinator.SetupChanged += (s, e) => PresetEditor();
@@ -81,6 +85,7 @@ namespace TracerHost
         {
             coordinator.SetStatusIndicatorLocationGetter(() => PointToScreen(new Point(0, ClientSize.Height)));
             ui.SetAccountMenu(account);
+            ui.FixedLayout(fixedLayout);
         }
 
         private void SetAccount(MenuStateList.UserAccountState level)
@@ -91,6 +96,12 @@ namespace TracerHost
                 item.Checked = item.Text == level.ToString();
             }
             ui.SetAccountMenu(level);
+        }
+
+        private void SetFixedLayout(MenuItem item)
+        {
+            fixedLayout = item.Checked = !item.Checked;
+            ui.FixedLayout(fixedLayout);
         }
 
         private void TrackWindowState(object sender, EventArgs e)

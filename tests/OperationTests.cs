@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Agilent.B1500.DataModels;
@@ -187,6 +188,25 @@ namespace TracerTest.Tests
                 host.Ui.FixedLayout(true);
                 Assert.False(Field<ToolStripItem>(graph, "undoScalingButton").Available);
                 Assert.False(Field<ToolStripItem>(graph, "redoScalingButton").Available);
+            }
+        }
+
+        [Fact]
+        public void FixedLayoutChosenInTheHostMenuStaysAfterARebuild()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Host).TypeHandle); // the tests' traits file
+            using (TracerHost.MainWindow window = new TracerHost.MainWindow())
+            {
+                window.Show();
+                MenuItem fixedLayout = window.Menu.MenuItems[3].MenuItems.Cast<MenuItem>().Single(x => x.Text == "Fixed Layout");
+                fixedLayout.PerformClick();
+                Assert.True(fixedLayout.Checked);
+
+                Field<TracerTestSetupCoordinator>(window, "coordinator").UpdateEditor();
+                GraphSetupUI graph = Find<GraphSetupUI>(window);
+                Assert.False(Field<ToolStripItem>(graph, "undoScalingButton").Available);
+                Assert.False(Field<ToolStripItem>(graph, "redoScalingButton").Available);
+                window.Close();
             }
         }
 

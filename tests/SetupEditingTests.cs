@@ -127,7 +127,7 @@ namespace TracerTest.Tests
                 ICollapsedSecondarySetupUI collapsed = Individual(host).CollapsedSecondarySetupUI;
                 IExpandedSecondarySetupUI expanded = Individual(host).ExpandedSecondarySetupUI;
 
-                TypeInto(host, collapsed.NoOfStepsFieldCoordinator, "3");
+                TypeAndPressEnter(host, collapsed.NoOfStepsFieldCoordinator, "3");
                 TypeInto(host, expanded.StopFieldCoordinator, "2.5");
                 TypeInto(host, expanded.ComplianceFieldCoordinator, "20m");
                 Assert.Equal(3, host.Tracer.SecondaryCommon.StepCount.Value);
@@ -151,7 +151,7 @@ namespace TracerTest.Tests
                 IExpandedBiasSetupUI expanded = Individual(host).ExpandedBiasSetupUI;
                 BiasChannelSetting bias = host.Tracer.Configuration.Find(x => x.Unit.Name == "SMU3").BiasFunction;
 
-                TypeInto(host, collapsed.SourceFieldCoordinator, "-1.5");
+                TypeAndPressEnter(host, collapsed.SourceFieldCoordinator, "-1.5");
                 TypeInto(host, expanded.ComplianceFieldCoordinator, "2m");
                 Assert.Equal(-1.5, bias.Source.Value, 6);
                 Assert.Equal(2e-3, bias.Compliance.Value, 12);
@@ -253,6 +253,15 @@ namespace TracerTest.Tests
                 TypeInto(host, common.PeriodTimeFieldCoordinator, "50m");
                 Assert.Equal(0.05, host.Tracer.CommonSetting.PulseCommon.PulsePeriod.Value, 9);
                 Assert.Empty(host.Messages);
+            }
+        }
+
+        [Fact]
+        public void ExpandedPrimaryOffersTheOutputVoltageComparisonOnlyWhenTheChannelCompares()
+        {
+            using (Host host = new Host())
+            {
+                Assert.False(Individual(host).IvTraceExpandedPrimarySetupUI.OutputVCompOperable, "the channels offer no comparison");
             }
         }
 
@@ -374,6 +383,15 @@ namespace TracerTest.Tests
         {
             Field(host, coordinator).Text = text;
             ((ITextFieldCoordinator)coordinator).ValidateField();
+            host.Pump();
+        }
+
+        /// <summary>Types the text into the field and presses Enter in it, as a user does.</summary>
+        private static void TypeAndPressEnter(Host host, INumericTextFieldCoordinator coordinator, string text)
+        {
+            TextBoxNumericField field = Field(host, coordinator);
+            field.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { new KeyEventArgs(Keys.Enter) });
             host.Pump();
         }
 

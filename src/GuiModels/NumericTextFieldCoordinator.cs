@@ -6,7 +6,7 @@ namespace Agilent.B1500.GuiModels
 {
     /// <summary>
     /// Drives a TextBoxNumericField: shows the proxy's value (or script) with its unit, applies
-    /// the typed text on Enter and/or on leaving as the field's ApplyBehavior says, steps the
+    /// the typed text on Enter, and on leaving as the field's ApplyBehavior says, steps the
     /// value on wheel turns, and reports refused input to the messenger while the field goes back
     /// to the proxy's value. ValueChanged is raised only after the proxy took a new value.
     /// </summary>
@@ -203,7 +203,6 @@ namespace Agilent.B1500.GuiModels
         private void FieldKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter) return;
-            if (this.field.ApplyBehavior == TextFieldApplyBehavior.ApplyOnLeave) return;
             e.Handled = true;
             e.SuppressKeyPress = true;
             this.Apply();
