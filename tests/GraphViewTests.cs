@@ -112,16 +112,22 @@ namespace TracerTest.Tests
             }
         }
 
-        /// <summary>Issue 5: the range dialog's typed maximum reaches the graph plane.</summary>
+        /// <summary>Issue 5: the range dialog's typed maximum reaches the graph plane. Issue 17: the click
+        /// that opens it does not zoom too, though the canvas had not the focus.</summary>
         [Fact]
         public void ClickOnAxisLabelOpensDialogWhoseTypedValueRescalesTheAxis()
         {
             using (Host host = new Host())
             {
+                // The horizontal axis from minus to plus, so a zoom from the data origin to the label would show.
+                Click(host, "horizontalPolarityButton");
+                Click(host, "horizontalPolarityButton");
+                RangeD x = X(host).ScaleRange;
                 object label = Get(Get(Get(PlaneCoordinator(host), "renderer"), "Vertical"), "max");
                 PointF at = ((GraphText)Get(label, "Key")).Location;
                 Point p = new Point((int)at.X + 2, (int)at.Y + 2);
                 Drag(host, p, p);
+                AssertRange(x.Min, x.Max, X(host).ScaleRange);
                 AxisRangeBoundaryDialog dialog = (AxisRangeBoundaryDialog)Get(PlaneCoordinator(host), "scopingDialog");
                 Assert.NotNull(dialog);
                 TextBoxNumericField text = Find<TextBoxNumericField>(dialog);

@@ -45,6 +45,10 @@ namespace Agilent.B1500.GuiModels
             {
                 return;
             }
+            // On Windows a pressed user control takes the focus before its MouseDown; Mono gives
+            // it none while another window (such as an axis value dialog) is active, and a press
+            // that opens a window would then not end its gesture by the focus loss.
+            this.control.Focus();
             this.button = e.Button;
             this.location = e.Location;
             this.Raise(e.Clicks > 1 ? MouseTrackState.MouseDoubleClicked : MouseTrackState.Down, e.Location, e.Button, 0);
