@@ -89,6 +89,17 @@ namespace TracerHost
             return columns;
         }
 
+        /// <summary>
+        /// Tracks measured with other data than the datum's would be shown under its names: the
+        /// tracker drops them, and the recorder its last track if so.
+        /// </summary>
+        public void KeepTracksOf(Sample<IDescriptor, IDescriptor> datum)
+        {
+            Sample<string, string> names = new Sample<string, string>(datum.X.Name, datum.Y.Name);
+            tracker.Keep(names);
+            recorder.Keep(names);
+        }
+
         #region Settings
 
         public ISmuChannelConfiguration ChannelConfiguration { get { return Configuration; } }

@@ -14,8 +14,7 @@ namespace TracerHost
     internal class TraceRecorder : ITraceRecorder
     {
         private readonly List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>> history = new List<KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>>();
-        private KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> last =
-            new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(new TraceTrackKey(), new ExtendedSample<IQualifiedDouble>[0][]);
+        private KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> last = None();
         private int depth = 100;
 
         public bool Recording { get; set; }
@@ -76,6 +75,23 @@ namespace TracerHost
         public void RemoveAll()
         {
             lock (history) history.Clear();
+        }
+
+        /// <summary>Forgets the last track if it was measured with another datum; the history stays.</summary>
+        public void Keep(Sample<string, string> datum)
+        {
+            lock (history)
+            {
+                if (!last.Key.Datum.Equals(datum))
+                {
+                    last = None();
+                }
+            }
+        }
+
+        private static KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> None()
+        {
+            return new KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]>(new TraceTrackKey(), new ExtendedSample<IQualifiedDouble>[0][]);
         }
 
         private void Trim()

@@ -56,6 +56,12 @@ namespace TracerHost
             }
         }
 
+        /// <summary>Drops the tracks measured with another datum.</summary>
+        public void Keep(Sample<string, string> datum)
+        {
+            lock (tracks) tracks.RemoveAll(x => !x.Key.Datum.Equals(datum));
+        }
+
         private void Trim()
         {
             if (tracks.Count > depth)

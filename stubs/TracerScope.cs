@@ -30,6 +30,7 @@ namespace TracerHost
             {
                 x = value.X.Name;
                 y = value.Y.Name;
+                tracer.KeepTracksOf(Datum);
             }
         }
 

@@ -100,15 +100,18 @@ namespace TracerTest.Tests
             }
         }
 
+        /// <summary>Issue 17: the curves of the former data are not drawn under the new name.</summary>
         [Fact]
         public void AxisDataNameFieldChoosesTheDataOfTheAxis()
         {
             using (Host host = new Host())
             {
+                host.Run(host.Coordinator.StartSingleTracing);
                 ComboBox field = Find<ComboBox>(((ToolStripControlHost)Get(Ui(host), "verticalDataNameField")).Control) ?? (ComboBox)((ToolStripControlHost)Get(Ui(host), "verticalDataNameField")).Control;
                 field.SelectedIndex = field.Items.IndexOf(field.Items.Cast<object>().First(i => i.ToString() == "I2"));
                 host.Pump();
                 Assert.Equal("I2", PlaneCoordinator(host).Plane.Vertical.Definition.Datum.Name);
+                Assert.Empty((System.Collections.IList)Get(Get(Control(host), "Trace"), "tracked"));
             }
         }
 
