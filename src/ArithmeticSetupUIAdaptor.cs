@@ -16,6 +16,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 	{
 		// コンテナ
 		private ToolStrip container;
+		// コンテナを収めるパネル
+		private ToolStripPanel panel;
 		// ラベル名設定
 		private ToolStripTextBox id;
 		// 単位設定
@@ -46,6 +48,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		public ArithmeticSetupUIAdaptor(ToolStrip container, ToolStripTextBox id, ToolStripTextBox unit, ToolStripTextBox lhs, ToolStripButton arithmetic, ToolStripTextBox rhs)
 		{
 			this.container = Typesafe.ThrowForNull(container);
+			// Out of the panel while hidden (see Assign), the strip is disposed with the panel.
+			this.panel = (ToolStripPanel)container.Parent;
+			this.panel.Disposed += (sender, args) => { this.container.Dispose(); };
 			// The strip's position resets to the origin every time its visibility changes.
 			this.container.VisibleChanged += (sender, args) => { this.container.Location = new System.Drawing.Point(); };
 			this.id = Typesafe.ThrowForNull(id);
@@ -53,6 +58,15 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.lhs = Typesafe.ThrowForNull(lhs);
 			this.arithmetic = Typesafe.ThrowForNull(arithmetic);
 			this.rhs = Typesafe.ThrowForNull(rhs);
+			ToolStripTextBox[] fields = { this.id, this.unit, this.lhs, this.rhs };
+			foreach (ToolStripTextBox field in fields) {
+				// Mono sizes an auto-sized tool-strip text box, and always the strip around it, to the
+				// box's text, an empty box to no width; so each box keeps its designer width.
+				field.AutoSize = false;
+				field.TextBox.MinimumSize = new System.Drawing.Size(field.Width, 0);
+				// Mono's tool strip passes no Tab of its boxes on to the form, so Tab moves to the row's next box here.
+				field.KeyDown += (sender, args) => { if (args.KeyCode == Keys.Tab) { fields[(Array.IndexOf(fields, field) + (args.Shift ? 3 : 1)) % 4].Focus(); } };
+			}
 			this.operation = new ArithmeticBinomialOperation(string.Empty);
 
 			//		イベント初期化
@@ -91,9 +105,15 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.lhs.Text = this.operation.Lhs;
 			this.arithmetic.Text = Symbolize(this.operation.Arithmetic);
 			this.rhs.Text = this.operation.Rhs;
+			// Mono's tool-strip panel puts its strips in rows once, hidden ones too, and leaves a strip
+			// where the location reset moves it; so a hidden strip leaves the panel, and a shown one
+			// shows in it and then joins it anew at the end of its rows.
+			if (this.operation.Enabled) { this.panel.Join(this.container); }
 			// Visibility follows Enabled, which is why GetOperabilities can read operability back
 			// from Visible.
 			this.container.Visible = this.operation.Enabled;
+			this.panel.Controls.Remove(this.container);
+			if (this.operation.Enabled) { this.panel.Join(this.container); } else { this.panel.PerformLayout(); }
 		}
 
 		/// <summary>

@@ -208,8 +208,7 @@ namespace TracerHost
             rows.Add(new ExtendedSample<IQualifiedDouble>(plan.AcquireAll ? row : new IQualifiedDouble[] { row[0], row[1] }));
             if (!double.IsNaN(x)) { x0 = Math.Min(x0, x); x1 = Math.Max(x1, x); }
             if (!double.IsNaN(y)) { y0 = Math.Min(y0, y); y1 = Math.Max(y1, y); }
-            ITrace<double, double> trace = new SweepTrace(samples.ToArray(), step,
-                new Range<double, double>(new Sample<double, double>(x0, y0), new Sample<double, double>(x1, y1)));
+            ITrace<double, double> trace = new SweepTrace(samples.ToArray(), step, SweepTrace.Bounds(x0, y0, x1, y1));
 
             point++;
             if (point == plan.Points || stopCondition.Contains(x, y))

@@ -53,6 +53,12 @@ namespace TracerHost
                 if (!double.IsNaN(s.X)) { x0 = Math.Min(x0, s.X); x1 = Math.Max(x1, s.X); }
                 if (!double.IsNaN(s.Y)) { y0 = Math.Min(y0, s.Y); y1 = Math.Max(y1, s.Y); }
             }
+            return Bounds(x0, y0, x1, y1);
+        }
+
+        /// <summary>The range from the least to the greatest values read; zero on an axis with none read (least above greatest).</summary>
+        public static Range<double, double> Bounds(double x0, double y0, double x1, double y1)
+        {
             if (x0 > x1) { x0 = x1 = 0; }
             if (y0 > y1) { y0 = y1 = 0; }
             return new Range<double, double>(new Sample<double, double>(x0, y0), new Sample<double, double>(x1, y1));

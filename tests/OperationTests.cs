@@ -56,17 +56,21 @@ namespace TracerTest.Tests
                 MenuItem operation1 = options.MenuItems[1].MenuItems[0];
                 GraphSetupUI graph = Find<GraphSetupUI>(host.Ui);
                 ToolStrip row = Field<ToolStrip>(graph, "op1stToolStrip");
+                ToolStripContainer container = Field<ToolStripContainer>(graph, "toolStripContainer");
                 Assert.False(row.Visible);
 
                 operation1.PerformClick();
+                host.Pump();
                 Assert.True(operation1.Checked);
                 Assert.True(row.Visible);
+                Assert.True(row.Bottom <= container.TopToolStripPanel.Height && container.ContentPanel.Top >= container.TopToolStripPanel.Bottom, "the graph covers the row");
 
-                Type(Field<ToolStripTextBox>(graph, "op1stID"), "R");
-                Type(Field<ToolStripTextBox>(graph, "op1stLhs"), "V1");
+                ToolStripTextBox lhs = Field<ToolStripTextBox>(graph, "op1stLhs");
+                Type(row, Field<ToolStripTextBox>(graph, "op1stID"), "R");
+                Type(row, lhs, "V1");
                 ToolStripButton op = Field<ToolStripButton>(graph, "op1stArithmetic");
                 while (op.Text != "/") op.PerformClick();
-                Type(Field<ToolStripTextBox>(graph, "op1stRhs"), "I1");
+                Type(row, Field<ToolStripTextBox>(graph, "op1stRhs"), "I1");
                 IDescriptorProxy vertical = ((IDescriptorFieldCoordinator)Property(Field<object>(graph, "verticalDataNameField"), "DataNameFieldCoordinator")).Proxy;
                 IDescriptorSet candidates = vertical.GetCandidates();
                 vertical.SetValue(Enumerable.Range(0, candidates.Count).Select(k => candidates[k]).First(d => d.Name == "R"));
@@ -89,9 +93,15 @@ namespace TracerTest.Tests
                 }
                 Assert.True(checkedPoints > 0);
 
+                // An operand that names no data leaves R without a number; the run still measures every point.
+                Type(row, lhs, "X9");
+                host.Run(host.Coordinator.StartSingleTracing);
+                Assert.Empty(host.Messages);
+                Assert.Equal(track.Value.SelectMany(x => x).Count(), host.Editor.WorkingTrack.Value.SelectMany(x => x).Count(sample => double.IsNaN(sample.Data[r].Value)));
+
                 operation1.PerformClick();
                 Assert.False(row.Visible);
-                Assert.Empty(host.Messages);
+                Assert.Equal(0, container.ContentPanel.Top);
             }
         }
 
@@ -237,11 +247,27 @@ namespace TracerTest.Tests
             return true;
         }
 
-        /// <summary>Types into a tool-strip field and leaves it, as the row's fields commit on Validated.</summary>
-        private static void Type(ToolStripTextBox field, string text)
+        /// <summary>
+        /// Types into a box of a row as a user does: the box shows on the row with room for the text,
+        /// the keys go through the box's own key handling, and Tab leaves the box, which commits it.
+        /// </summary>
+        private static void Type(ToolStrip row, ToolStripTextBox field, string text)
         {
-            field.Text = text;
-            typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field.Control, new object[] { EventArgs.Empty });
+            Assert.True(field.Placement == ToolStripItemPlacement.Main && field.Bounds.Right <= row.Width && field.Width >= TextRenderer.MeasureText(text, field.Font).Width, field.Name + " has no room on the row");
+            field.Focus();
+            field.SelectAll();
+            foreach (char key in text + "\t")
+            {
+                Message down = Message.Create(field.Control.Handle, 0x100, (IntPtr)(key == '\t' ? Keys.Tab : (Keys)key), IntPtr.Zero);
+                Message typed = Message.Create(field.Control.Handle, 0x102, (IntPtr)key, IntPtr.Zero);
+                foreach (Message message in new[] { down, typed })
+                {
+                    Message m = message;
+                    if (!field.Control.PreProcessMessage(ref m)) typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field.Control, new object[] { m });
+                }
+            }
+            Assert.Equal(text, field.Text);
+            Assert.False(field.Focused, "Tab did not leave " + field.Name);
         }
 
         private static T Field<T>(object owner, string name)
