@@ -448,8 +448,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			double maxModify;
 			while (true) {
 				// Starts one step below and moves up to the largest multiple of the interval that
-				// is not above minOriginal.
-				int minShift = (int)(minOriginal / interval) - 1;
+				// is not above minOriginal. Its count outgrows an int when the values lie far from
+				// zero against their span, e.g. readings that all sit at a compliance.
+				long minShift = (long)(minOriginal / interval) - 1;
 				while (minOriginal - interval * minShift >= interval) {
 					minShift++;
 				}
