@@ -176,6 +176,21 @@ namespace TracerTest.Tests
             }
         }
 
+        /// <summary>Issue 17: the axis labels show the data range (a few femtoamperes of leakage on milliamperes) as a reader expects, and fit.</summary>
+        [Fact]
+        public void AxisLabelsShowTheDataRangeWithoutItsLastDigits()
+        {
+            using (Host host = new Host())
+            {
+                host.Run(host.Coordinator.StartSingleTracing);
+                object vertical = Get(Get(PlaneCoordinator(host), "renderer"), "Vertical");
+                GraphText max = (GraphText)Get(Get(vertical, "max"), "Key");
+                Assert.Equal("6.0835mA", max.Text);
+                Assert.Equal("608.35uA/div.", ((GraphText)Get(Get(vertical, "division"), "Key")).Text);
+                Assert.True(max.Location.X >= 0, "the label fits");
+            }
+        }
+
         /// <summary>Issue 4: a press, drag and release on the canvas arrive at the zoom layer as one gesture.</summary>
         [Fact]
         public void DragZoomsToTheSnappedRectangleAndUndoReturns()
@@ -332,10 +347,11 @@ namespace TracerTest.Tests
             Assert.Empty(grid.GetNormalizedCrossPoints(new Line(new PointD(0, 0), new PointD(1, 1))));
         }
 
-        /// <summary>Auto scale of data that straddles zero on a grid without ticks (a span under 10p) once never ended.</summary>
+        /// <summary>Auto scale of data that straddles zero on a grid without ticks (a span under 10p), or of readings that all sit at a 50uA compliance, once never ended.</summary>
         [Theory]
         [InlineData(-1e-12, 5e-12, 0)]
         [InlineData(-1e-12, 5e-12, 10)]
+        [InlineData(4.9999999999999996E-05, 5.0000000000000009E-05, 10)]
         [InlineData(0.3, 9.7, 10)]
         public void OptimizedLinearRangeCoversTheDataOnRoundIntervals(double min, double max, int ticks)
         {

@@ -52,7 +52,7 @@ public class QualifiedValueTests
         Assert.Throws<FormatException>(() => UnitPrefixConverter.ConvertFromString(text));
     }
 
-    // What the axis labels and readouts show reads back as the same value.
+    // What the axis labels and readouts show (up to 10 digits) reads back as the same value.
     [Theory]
     [InlineData(-123.456e-9)]
     [InlineData(0.0)]

@@ -6,12 +6,15 @@ namespace Agilent.B1500.DataModels
     /// <summary>
     /// Turns doubles into decimal text, culture independent. A value is first rounded to a
     /// multiple of its resolution (when the resolution is not 0), then to its significant digits,
-    /// where no more digits are kept than the resolution's decade allows. int.MaxValue digits, or
-    /// more than a double holds, means the 15 digits a double keeps exactly.
+    /// where no more digits are kept than the resolution's decade allows. int.MaxValue digits (none
+    /// given), or more than a double holds, means 10 digits, the module's own fallback (Utility):
+    /// the last of the 15 a double keeps are mostly arithmetic noise or a leakage of femtoamperes
+    /// on a reading of milliamperes, which a reader does not expect ("6.08350000001mA").
     /// </summary>
     public static class DecimalConverter
     {
         private const int doubleDigits = 15;
+        private const int unlimitedDigits = 10;
 
         /// <summary>
         /// Scientific form with the digit count kept, e.g. 0.0015 at 6 digits gives
@@ -64,7 +67,7 @@ namespace Agilent.B1500.DataModels
                 value = Math.Round(value / resolution) * resolution;
             }
 
-            int count = significantDigits > doubleDigits ? doubleDigits : Math.Max(1, significantDigits);
+            int count = significantDigits > doubleDigits ? unlimitedDigits : Math.Max(1, significantDigits);
             Split(Math.Abs(value), count, out digits, out exponent);
 
             if (resolution > 0 && value != 0)

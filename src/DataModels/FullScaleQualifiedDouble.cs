@@ -3,7 +3,7 @@ using System;
 namespace Agilent.B1500.DataModels
 {
     /// <summary>
-    /// A valid double shown at the full precision of a double: no digit limit and no resolution.
+    /// A valid double with no digit limit and no resolution (shown as DecimalConverter shows those).
     /// Used for values read from files and for computed scale values.
     /// </summary>
     public class FullScaleQualifiedDouble : IQualifiedDouble
