@@ -28,9 +28,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		public static RangeD GetScaleRange(RangeD scaling, IQualifiedDouble value)
 		{
 			var center = (scaling.Min + scaling.Max) / 2;
-			// The half-width per division is |value| or center×1e-12, whichever is larger, capped
-			// at 1e27. A negative center gives a negative floor, so only |value| counts then.
-			var tolerance = Math.Min(AxisDivision.MaxValue, Math.Max(center * AxisDivision.MinimumResolution, Math.Abs(value.Value)));
+			// The half-width per division is |value| or |center|×1e-12, whichever is larger, capped
+			// at 1e27. The floor applies equally to positive and negative centers.
+			var tolerance = Math.Min(AxisDivision.MaxValue, Math.Max(Math.Abs(center) * AxisDivision.MinimumResolution, Math.Abs(value.Value)));
 			// The result spans ten divisions around the center. For example, a center of 5 with
 			// value 0.5 gives the range 2.5..7.5.
 			return new RangeD(center - (tolerance * 5), center + (tolerance * 5));
