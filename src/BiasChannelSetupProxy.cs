@@ -224,12 +224,15 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         } // public void Update(ISmuChannelSetting<ISmuBiasChannelSetting> setting)
 
         /// <summary>
-        /// Back to the empty channel. The polarity proxy is not re-pointed here, so if it was built
-        /// it keeps using the previous channel.
+        /// Back to the empty channel. The polarity proxy, if it was built, is re-pointed to the
+        /// empty channel too.
         /// </summary>
         public void UpdateNullify()
         {
             channel = new NullBiasChannel();
+
+            if (sourcePolarityProxy != null)
+                sourcePolarityProxy.Update(channel);
         } // public void UpdateNullify()
 
         #endregion Public Methods
