@@ -65,7 +65,13 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// </exception>
         protected override KeyValuePair<TraceTrackKey, ExtendedSample<IQualifiedDouble>[][]> ReadTrack()
         {
-            var header = this.Split(this.reader.ReadLine());
+            var first = this.reader.ReadLine();
+            if (first == null)
+            {
+                return TrackReader.CreateTrack("X", "Y", new List<List<ExtendedSample<IQualifiedDouble>>>());
+            }
+
+            var header = this.Split(first);
             // A header of four or more tokens means value and status columns alternate, as written
             // by the status-carrying writers; two or three tokens are read as plain X and Y, and a
             // first line of numbers is then taken as data rather than names.
@@ -149,9 +155,10 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             var sample = new ExtendedSample<IQualifiedDouble>(
                 new FullScaleQualifiedDouble(double.NaN),
                 new FullScaleQualifiedDouble(double.NaN));
-            // If the first line already parses as two numbers it is used only to decide the names,
-            // which stay "X" and "Y"; that row is not added to the data.
-            if (!ParseAsSampleWithoutStatus(initial, ref sample))
+            // If the first line already parses as two numbers the names stay "X" and "Y" and that
+            // row is added as the first sample of the data.
+            var firstIsData = ParseAsSampleWithoutStatus(initial, ref sample);
+            if (!firstIsData)
             {
                 // A non-numeric header needs at least two tokens here; a single-token header would
                 // fail on the second index.
@@ -165,6 +172,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             {
                 var buffer = new List<ExtendedSample<IQualifiedDouble>>();
                 data.Add(buffer);
+                if (firstIsData)
+                {
+                    buffer.Add(sample);
+                    firstIsData = false;
+                }
+
                 while (true)
                 {
                     line = this.reader.ReadLine();
