@@ -24,6 +24,12 @@ public class FocusReactiveChannelParamEditor : ChannelParamEditorBase, IChannelP
         //
         this.InitializeComponent();
         this.proxy = null;
+        this.unitField.FocusedField.Coordinator.ValueChanged+=this.OnUnitChanged;
+        this.unitField.FocusedField.Coordinator.ValueChanged+=this.SyncToUnitChange;
+        this.vNameField.FocusedField.Coordinator.ValueChanged+=this.OnDataNameChanged;
+        this.iNameField.FocusedField.Coordinator.ValueChanged+=this.OnDataNameChanged;
+        this.modeField.FocusedField.Coordinator.ValueChanged+=this.OnModeChanged;
+        this.functionField.FocusedField.Coordinator.ValueChanged+=this.OnFunctionChanged;
         this.setFocusCallbacks(this);
     }
 
