@@ -29,6 +29,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
     /// </summary>
     private MenuStateList.UserAccountState userAccountState;
     private MenuStateList stateList = new MenuStateList();
+    private IEditMenu lastLeftField;
 
     public FocusReactiveIvTraceMeasurementCommonSetupUI() {
       InitializeComponent();
@@ -155,6 +156,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
     private void lostFocus(object sender, System.EventArgs e) {
       if(sender is TopLabeledFocusReactiveTextBoxNumericField) {
         TopLabeledFocusReactiveTextBoxNumericField field = (TopLabeledFocusReactiveTextBoxNumericField)sender;
+        lastLeftField = field.Field;
         if(this.measurementDelay.Name.Equals(field.Name)) {
           changeMenu(stateList.MenuEditVariousBoxSelectState, this.measurementDelay.Field);
         }
@@ -196,17 +198,17 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
     }
 
     /// <summary>
-    /// This tests the composite controls' Focused rather than their inner Field, unlike the Enter
-    /// handler.
+    /// This tests the field last left rather than Focused, unlike the Enter handler, since focus may
+    /// already have moved when this fires.
     /// </summary>
     private void FocusReactiveIvTraceMeasurementCommonSetupUI_Leave(object sender, EventArgs e) {
-      if(this.measurementDelay.Focused) {
+      if(object.ReferenceEquals(lastLeftField, this.measurementDelay.Field)) {
         changeMenu(stateList.MenuEditInitState, this.measurementDelay.Field);
       }
-      if(this.measurementTime.Focused) {
+      if(object.ReferenceEquals(lastLeftField, this.measurementTime.Field)) {
         changeMenu(stateList.MenuEditInitState, this.measurementTime.Field);
       }
-      if(this.periodTime.Focused) {
+      if(object.ReferenceEquals(lastLeftField, this.periodTime.Field)) {
         changeMenu(stateList.MenuEditInitState, this.periodTime.Field);
       }
     }
