@@ -89,7 +89,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
             // right and bottom edges are not cut off.
             graphClip = new Rectangle(graphArea.Location, new Size(graphArea.Width + 1, graphArea.Height + 1));
             graphGridArea = CreateGraphGridArea(graphArea);
-            graphTopArea = new Rectangle(new Point(0, 0), new Size(size.Width, size.Width - graphArea.Top));
+            graphTopArea = new Rectangle(new Point(0, 0), new Size(size.Width, graphArea.Top));
             horizontalAxisArea = new Rectangle(
                 new Point(0, graphArea.Bottom), new Size(size.Width, size.Height - graphArea.Bottom));
             verticalAxisArea = new Rectangle(
