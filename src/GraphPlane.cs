@@ -462,7 +462,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                 }
 
                 // Fallback to one decade above min, for example min 1 gives max 10.
-                if (current.Min >= horizontalAxis.ScaleRange.Max) {
+                if (current.Max <= min) {
                     previous = new RangeD(min, min * 10.0);
                     current = AxisScaleSetting.Create(horizontalAxis.ScaleSetting, previous).Range;
                 }
@@ -570,7 +570,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                     current = AxisScaleSetting.Create(verticalAxis.ScaleSetting, previous).Range;
                 }
 
-                if (current.Min >= verticalAxis.ScaleRange.Max) {
+                if (current.Max <= min) {
                     previous = new RangeD(min, min * 10.0);
                     current = AxisScaleSetting.Create(verticalAxis.ScaleSetting, previous).Range;
                 }
