@@ -428,6 +428,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		void ScaleTo(RangeDPlane ranges)
 		{
 			ScaleTo(ranges.X.Range, ranges.Y.Range);
+			AbstractPresentation();
 		}
 
 		void undoScalingUI_UndoScaling(object sender, EventArgs e)
