@@ -36,12 +36,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		}
 
 		/// <summary>
-		/// Index equal to Count passes this check. Valid indices are otherwise assumed to come from
+		/// Index must be below Count to pass this check. Valid indices are otherwise assumed to come from
 		/// the recorder's RecallAt.
 		/// </summary>
 		public ExtendedSample<IQualifiedDouble> [][] Select (int index)
 		{
-			if (index < 0 || recorder.Count < index)
+			if (index < 0 || recorder.Count <= index)
 				throw new ArgumentOutOfRangeException ();
 
 			return recorder.RecallAt (index).Value;
