@@ -108,7 +108,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				{	// 利用者が特に位置を指定していない
 					// With no user position, the default is the last sample of the first division.
 					// For example, 100 samples with a division of 2 gives index 49.
-					return trace.Data[stepIndex].Data.Count / trace.SampleDivision - 1;	// -1 は配列の終端を差す位置
+					return Math.Max(0, trace.Data[stepIndex].Data.Count / trace.SampleDivision - 1);	// -1 は配列の終端を差す位置
 				}
 				return Math.Min(trace.Data[stepIndex].Data.Count - 1, userIndex);
 			}
@@ -191,7 +191,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		{
 			// An interlaced trace is addressable only after the user has placed the marker
 			// explicitly.
-			get { return Operable && stepIndex < trace.Data.Count && index < trace.Data[stepIndex].Data.Count && (userIndex == int.MaxValue || !Interlacing); }
+			get { return Operable && stepIndex < trace.Data.Count && index < trace.Data[stepIndex].Data.Count && (userIndex != int.MaxValue || !Interlacing); }
 		}
 
 		private bool Interlacing
