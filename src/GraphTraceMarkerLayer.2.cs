@@ -195,11 +195,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         }
 
         /// <summary>
-        /// Unlike Place, this step does not check for a null mapper. It adds step times
+        /// Like Place, this step does nothing while the mapper is null. It adds step times
         /// timeResolution; for example, a wheel value of -3 moves the marker by -6e-6.
         /// </summary>
         void Shift(int step)
         {
+            if (this.mapped == null)
+                return;
+
             RectangleF bounds = this.renderer.GetBounds();
 
             this.layer.BeginInvalidate();
