@@ -156,7 +156,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
 			if (!this.marker.MarkerOn)
             {
-				this.SwitchLine(GraphTraceRegressionLineState.Disabled);
+				if (this.gui.State != GraphTraceRegressionLineState.Disabled)
+				{
+					this.SwitchLine(GraphTraceRegressionLineState.Disabled);
+					this.onStateChanged(this, EventArgs.Empty);
+				}
 			}
 			else
             {
