@@ -56,9 +56,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             Typesafe.ThrowForNull<IGraphTraceData>(trace);
             Typesafe.ThrowForNull<GraphMapper>(mapper);
-            // Only a count smaller than index returns early; index equal to Count still goes on to
-            // trace[index].
-            if (trace.Count < index)
+            // A count not greater than index returns early, so trace[index] is only read when it
+            // exists.
+            if (trace.Count <= index)
             {
                 return;
             }
