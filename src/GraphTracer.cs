@@ -182,7 +182,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
                         graph.Invoke(invokable ?? (invokable = new MethodInvoker(delegate() {
                             graph.Trace(trace, setting);
                         })));
-                        graph.SetCurrentIndex(stepIndex);
+                        graph.Invoke(new MethodInvoker(delegate() {
+                            graph.SetCurrentIndex(stepIndex);
+                        }));
                         OnTraced();
                     }
                     catch(Exception reason) {
