@@ -18,6 +18,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// <exclude />
         private INumericProxy measurementTimeProxy;
         /// <exclude />
+        private INumericProxy measurementTimeProxyFactor;
+        /// <exclude />
         private INumericProxy measurementDelayProxy;
 
         /// <exclude />
@@ -82,15 +84,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         {
             get
             {
-                // Shares the field with MeasurementTimeProxy, so whichever property is read first
-                // fixes the unit for the life of this object; reading the other afterwards returns
-                // the same instance.
-                if (measurementTimeProxy != null)
+                // Kept in its own field, separate from MeasurementTimeProxy, so each property
+                // keeps its own unit.
+                if (measurementTimeProxyFactor != null)
                 {
-                    return measurementTimeProxy;
+                    return measurementTimeProxyFactor;
                 }
 
-                return measurementTimeProxy = new NumericProxy(
+                return measurementTimeProxyFactor = new NumericProxy(
                     SetMeasurementTimeValue,
                     GetMeasurementTimeValue,
                     null,
