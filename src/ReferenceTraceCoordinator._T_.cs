@@ -192,8 +192,10 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.exposure.LoadTrackFrom(path);
 			if (null == this.dialog)
 				return;
-			// Runs on the worker thread, so the dialog is updated off the UI thread.
-			this.dialog.ReferenceTrace.SetKeys(this.keys = this.exposure.GetKeys());
+			// Runs on the worker thread, so the dialog update is marshalled to the UI thread.
+			this.keys = this.exposure.GetKeys();
+			ReferenceTraceDialog target = this.dialog;
+			target.Invoke((MethodInvoker)(() => target.ReferenceTrace.SetKeys(this.keys)));
 		}
 
 		private void Store(object sender, FileOp.EventArgs args)
