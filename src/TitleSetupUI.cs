@@ -251,8 +251,13 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// <param name="e">他のパラメーター</param>
         private void TitleSetupUI_Enter(object sender, System.EventArgs e)
         {
-            // Unlike the other handlers, this one does not check for subscribers, so entering the
-            // control with no EditMenuChangeRequest handler attached throws.
+            // Like the other handlers, entering the control with no EditMenuChangeRequest handler
+            // attached raises nothing.
+            if (this.editMenuChangeRequest == null)
+            {
+                return;
+            }
+
             if (this.userAccountState == MenuStateList.UserAccountState.ReadOnly)
             {
                 if (this.titleField.Focused)
