@@ -62,6 +62,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.locking = false;
             if (this.dialog == null)
             {
+                this.launcher.Enabled = Operable;
                 return;
             }
             this.dialog.TraceTracker.Enabled = Operable;
