@@ -196,16 +196,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			// 210 to 450 moves Top up by 240.
 			Point	location	=new Point(this.Left,this.Top-height);
 			
-			// Each screen's working area clamps the new location in turn, so with several screens
-			// the last one checked decides the result.
-			foreach(Screen screen in Screen.AllScreens) {
-				if(screen.WorkingArea.Top>location.Y) {
-					location.Y	=screen.WorkingArea.Top;
-				}
-				else {
-					if(screen.WorkingArea.Bottom<location.Y+size.Height) {
-						location.Y	=screen.WorkingArea.Bottom-size.Height;
-					}
+			// The working area of the screen that holds the dialog clamps the new location.
+			Screen	screen	=Screen.FromControl(this);
+			if(screen.WorkingArea.Top>location.Y) {
+				location.Y	=screen.WorkingArea.Top;
+			}
+			else {
+				if(screen.WorkingArea.Bottom<location.Y+size.Height) {
+					location.Y	=screen.WorkingArea.Bottom-size.Height;
 				}
 			}
 			
