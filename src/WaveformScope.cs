@@ -143,8 +143,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		{
 			if (disposing)
 			{
-				// Only the fixture is released here; the canvas is passed in by the caller and is
-				// not disposed.
+				// The handlers are detached and the fixture released; the canvas is passed in by
+				// the caller and is not disposed.
+				canvas.Paint -= Render;
+				canvas.Resize -= Remap;
+				working.Control.Plane.DomainChanged -= Remap;
+				mouseTracker.Tracked -= TrackMouse;
 				working.Dispose();
 			}
 		}
