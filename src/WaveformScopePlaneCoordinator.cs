@@ -162,8 +162,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                     return false;
 
                 case MouseTrackState.Up:
-                    // Releasing the left button closes the dialog that the press opened.
-                    if (args.LeftButton == true) EndScopingOperation();
+                    // Releasing the left button away from both labels closes an open dialog.
+                    if (args.LeftButton == true && renderer.DomainOffsetAt(args.Location) == false && renderer.DomainNormAt(args.Location) == false) EndScopingOperation();
                     return false;
             }
             return false;
