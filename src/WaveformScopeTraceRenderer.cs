@@ -98,6 +98,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
                         default:
                             {
                                 lines.AddLines(coords.ToArray());
+                                lines.StartFigure();
                                 break;
                             }
                     }
