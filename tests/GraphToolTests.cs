@@ -367,6 +367,20 @@ namespace TracerTest.Tests
             }
         }
 
+        /// <summary>A marker left on reads the last sample of the first sweep of a double sweep, also while it is measured.</summary>
+        [Fact]
+        public void MarkerLeftOnThroughADoubleSweepRunReadsTheEndOfTheFirstSweep()
+        {
+            using (Host host = new Host())
+            {
+                host.Tracer.PrimaryCommon.Mode = new Descriptor("DOUBLE");
+                Press(host, "traceMarkerButton");
+                host.Run(host.Coordinator.StartSingleTracing);
+                Assert.Equal(30, Marker(host).MarkingIndex);
+                Assert.Empty(host.Messages);
+            }
+        }
+
         /// <summary>
         /// Three steps of three samples; the marker starts at the last sample of the last step
         /// and steps over the ends of the steps, wrapping around all samples.

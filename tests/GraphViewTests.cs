@@ -139,6 +139,7 @@ namespace TracerTest.Tests
                 host.Pump();
                 Assert.Equal(5e-3, Y(host).ScaleRange.Max, 12);
                 Assert.Equal(5e-3, Mapper(host).VerticalAxisMapper.Demap(Mapper(host).GraphGridArea.Top), 12);
+
                 Assert.Empty(host.Messages);
             }
         }
@@ -304,6 +305,7 @@ namespace TracerTest.Tests
         [InlineData(0, 10, 0.5, 2.5, 7.5)]
         [InlineData(-2, 2, -0.1, -0.5, 0.5)]
         [InlineData(1e30, 1e30, 0, 1e30 - 5e18, 1e30 + 5e18)]
+        [InlineData(-1e30, -1e30, 0, -1e30 - 5e18, -1e30 + 5e18)]
         public void AxisDivisionSpansTenDivisionsAroundTheCenter(double min, double max, double division, double expectedMin, double expectedMax)
         {
             RangeD range = AxisDivision.GetScaleRange(new RangeD(min, max), new FullScaleQualifiedDouble(division));

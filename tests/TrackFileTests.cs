@@ -121,4 +121,19 @@ public class TrackFileTests : IDisposable
         Assert.Equal(new[] { "V1 (V)", "I1 (A)" }, track.Key.Keys);
         Assert.Equal(new[] { "0.1/True/ 0.002/True/" }, Flatten(track));
     }
+
+    [Fact]
+    public void CsvWithoutAHeaderKeepsItsFirstRowAndAnEmptyFileGivesAnEmptyTrack()
+    {
+        string path = Path.Combine(folder, "plain.csv");
+        File.WriteAllText(path, "1.0,2.0\n3.0,4.0\n");
+
+        Track track = TrackIO.LoadFrom(path);
+
+        Assert.Equal(new[] { "X", "Y" }, track.Key.Keys);
+        Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0 }, track.Value.SelectMany(trace => trace).SelectMany(sample => sample.Data).Select(x => x.Value));
+
+        File.WriteAllText(path, "");
+        Assert.Empty(TrackIO.LoadFrom(path).Value.SelectMany(trace => trace));
+    }
 }
