@@ -45,8 +45,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		{
 			// Converting to decimal avoids binary rounding in the tenth. A |value| beyond about
 			// 7.9e28 throws OverflowException.
-			var max = (decimal)(double)scaling.Max;
-			var min = (decimal)(double)scaling.Min;
+			var max = (decimal)scaling.Max;
+			var min = (decimal)scaling.Min;
 			// One division is a tenth of the span. For example, 0..1 gives 0.1.
 			var step = (max - min) * 0.1m;
 			return new FullScaleQualifiedDouble((double)step);

@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace Agilent.B1500.Test.Operation.TracerTest
 {
     /// <summary>
-    /// [g#2731 for #599]
+    /// Opens the trace tracker dialog from its launcher and keeps its list of tracked traces in
+    /// step with the tracker.
     /// </summary>
     public class TraceTrackerCoordinator : RetentiveDialogOperation, IDisposable
     {
@@ -21,11 +22,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.tracker = Typesafe.ThrowForNull(tracker);
             // These lambdas are never unsubscribed, so the tracker and launcher keep this
             // coordinator referenced.
-            this.tracker.Tracked += (EventHandler)((sender, args) => Track());
+            this.tracker.Tracked += (sender, args) => Track();
             this.keys = this.tracker.GetKeys();
 
             this.launcher = Typesafe.ThrowForNull(launcher);
-            this.launcher.Notify += (EventHandler)((sender, args) => ToggleOperation());
+            this.launcher.Notify += (sender, args) => ToggleOperation();
             // A single history entry gives nothing to switch between, so the launcher needs at
             // least two keys.
             this.launcher.Enabled = this.keys.Count > 1;
@@ -137,7 +138,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.dialog = new TraceTrackerDialog();
             // Closing the dialog from its own window also runs EndOperation, and the null check
             // there stops a second cleanup.
-            this.dialog.FormClosed += (FormClosedEventHandler)((sender, args) => EndOperation());
+            this.dialog.FormClosed += (sender, args) => EndOperation();
             Associate(this.dialog.TraceTracker);
             this.launcher.ShowNearby(this.dialog);
 
