@@ -140,7 +140,7 @@ namespace TracerTest.Tests
                 host.Run(host.Coordinator.StartSingleTracing);
                 StopsAt(host, minX);
 
-                // Issue 18: the vertical axis shows I2 (the graph is set up again): the area is drawn at once.
+                // The vertical axis shows I2 (the graph is set up again): the area is drawn at once.
                 ComboBox field = (ComboBox)((Control)((ToolStripControlHost)Get(Get(GraphEditor(host), "gui"), "verticalDataNameField")).Control).Controls[0];
                 field.SelectedIndex = field.Items.IndexOf(field.Items.Cast<object>().First(i => i.ToString() == "I2"));
                 host.Pump();
@@ -234,7 +234,7 @@ namespace TracerTest.Tests
             File.Delete(path);
         }
 
-        /// <summary>Issue 5: the data selector moves the recorder's selection.</summary>
+        /// <summary>The data selector moves the recorder's selection.</summary>
         [Fact]
         public void DataSelectorMovesTheRecordersSelection()
         {
@@ -456,7 +456,7 @@ namespace TracerTest.Tests
             {
                 Work(host, StraightLine());
                 IGraphTraceLine line = (IGraphTraceLine)Get(GraphEditor(host), "graphTraceLine");
-                // Issue 18: chosen while the tangent line is on, the regression turns it off and takes the drag.
+                // Chosen while the tangent line is on, the regression turns it off and takes the drag.
                 Press(host, "traceTangentLineButton");
                 Press(host, "traceRegressionLineButton");
                 Assert.Equal(GraphTraceRegressionLineState.Setup, line.Regression.State);

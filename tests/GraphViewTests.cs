@@ -100,7 +100,7 @@ namespace TracerTest.Tests
             }
         }
 
-        /// <summary>Issue 17: the curves of the former data are not drawn under the new name.</summary>
+        /// <summary>The curves of the former data are not drawn under the new name.</summary>
         [Fact]
         public void AxisDataNameFieldChoosesTheDataOfTheAxis()
         {
@@ -115,7 +115,7 @@ namespace TracerTest.Tests
             }
         }
 
-        /// <summary>Issue 5: the range dialog's typed maximum reaches the graph plane. Issue 17: the click
+        /// <summary>The range dialog's typed maximum reaches the graph plane; the click
         /// that opens it does not zoom too, though the canvas had not the focus.</summary>
         [Fact]
         public void ClickOnAxisLabelOpensDialogWhoseTypedValueRescalesTheAxis()
@@ -177,7 +177,7 @@ namespace TracerTest.Tests
             }
         }
 
-        /// <summary>Issue 17: the axis labels show the data range (a few femtoamperes of leakage on milliamperes) as a reader expects, and fit.</summary>
+        /// <summary>The axis labels show the data range (a few femtoamperes of leakage on milliamperes) as a reader expects, and fit.</summary>
         [Fact]
         public void AxisLabelsShowTheDataRangeWithoutItsLastDigits()
         {
@@ -192,7 +192,7 @@ namespace TracerTest.Tests
             }
         }
 
-        /// <summary>Issue 4: a press, drag and release on the canvas arrive at the zoom layer as one gesture.</summary>
+        /// <summary>A press, drag and release on the canvas arrive at the zoom layer as one gesture.</summary>
         [Fact]
         public void DragZoomsToTheSnappedRectangleAndUndoReturns()
         {

@@ -230,7 +230,7 @@ namespace TracerTest.Tests
                 Assert.Equal(1, changed);
                 Assert.Equal("SMU2", host.Tracer.PrimarySetting.Assignment.Unit.Name);
                 Assert.Equal(new[] { "SMU2", "SMU1", "SMU3", "SMU4" }, ChannelUnits(host));
-                // Issue 17: the last curve (I1 over V1) is not recalled under the new datum (I1 over V2).
+                // The last curve (I1 over V1) is not recalled under the new datum (I1 over V2).
                 Assert.Empty(host.Editor.WorkingTrack.Value);
                 host.Run(host.Coordinator.StartSingleTracing);
                 Assert.Equal(3, host.Editor.WorkingTrack.Value.Length);
