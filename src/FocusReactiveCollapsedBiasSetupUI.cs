@@ -278,7 +278,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
       this.RouteMouseDownToUpper(this, new MouseEventArgs(System.Windows.Forms.Control.MouseButtons, 1, p.X, p.Y, 0));
     }
 
-    private void FocusReactiveIvTraceExpandedPrimarySetupUI_Enter(object sender, System.EventArgs e)
+    private void FocusReactiveCollapsedBiasSetupUI_Enter(object sender, System.EventArgs e)
     {
       if (this.userAccountState == UserAccountState.Operator)
       {
@@ -312,7 +312,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
       }
     }
 
-    private void FocusReactiveIvTraceExpandedPrimarySetupUI_Leave(object sender, System.EventArgs e)
+    private void FocusReactiveCollapsedBiasSetupUI_Leave(object sender, System.EventArgs e)
     {
       if (this.unit.Focused)
       {

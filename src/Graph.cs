@@ -374,8 +374,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.working = new Graph.Fixture(this.canvas);
 
 
-            this.mouseTrakcer = new MouseTracker(this.canvas);
-            this.mouseTrakcer.Tracked += new MouseTrackedEventHandler(this.mouseTrakcer_Tracked);
+            this.mouseTracker = new MouseTracker(this.canvas);
+            this.mouseTracker.Tracked += new MouseTrackedEventHandler(this.mouseTracker_Tracked);
 
 
             this.onRenderError = new EventHandler(Graph.Fallback);
@@ -727,7 +727,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         }
 
 
-        private void mouseTrakcer_Tracked(object sender, MouseTrackedEventArgs args) {
+        private void mouseTracker_Tracked(object sender, MouseTrackedEventArgs args) {
             try {
                 this.working.Scene.Process(args);
             }
@@ -780,7 +780,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 
         private GraphCanvas canvas;
         private Graph.IFixture working;
-        private MouseTracker mouseTrakcer;
+        private MouseTracker mouseTracker;
 
         private EventHandler onRenderError;
         #endregion

@@ -64,7 +64,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.renderer.Horizontal.Update(this.notch.Mapper, this.layer.CreateGraphics());
         }
 
-        public void PreRenderForVeritcal()
+        public void PreRenderForVertical()
         {
             this.renderer.Vertical.Update(this.notch.Mapper, this.layer.CreateGraphics());
         }

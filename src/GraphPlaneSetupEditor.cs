@@ -23,7 +23,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		IGraphRedoScalingUI redoScalingUI;
 		GraphPlaneSetting plane;
 		GraphAxisSetupEditor horizontalEditor;
-		GraphAxisSetupEditor veritcalEditor;
+		GraphAxisSetupEditor verticalEditor;
 		IHorizontalAxisSetupUI xGui;
 		IVerticalAxisSetupUI yGui;
 		GraphPlaneChangedEventHandler onSettingChanged;
@@ -63,12 +63,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				{
 					AddUndoScalingBuffer(new RangeDPlane(plane.Horizontal.Setting, plane.Vertical.Setting));
 				};
-			veritcalEditor = new GraphAxisSetupEditor(plane.Vertical.Setting, new VerticalAxisSetupProxy(this.scope), yGui);
-			veritcalEditor.DataChanged += new EventHandler(verticalEditor_DataChanged);
-			veritcalEditor.ScaleChanged += new EventHandler(verticalEditor_ScaleChanged);
-			veritcalEditor.PolarityChanged += new EventHandler(verticalEditor_PolarityChanged);
-			veritcalEditor.DirectionChanged += new EventHandler(verticalEditor_DirectionChanged);
-			veritcalEditor.UndoScaling = delegate()
+			verticalEditor = new GraphAxisSetupEditor(plane.Vertical.Setting, new VerticalAxisSetupProxy(this.scope), yGui);
+			verticalEditor.DataChanged += new EventHandler(verticalEditor_DataChanged);
+			verticalEditor.ScaleChanged += new EventHandler(verticalEditor_ScaleChanged);
+			verticalEditor.PolarityChanged += new EventHandler(verticalEditor_PolarityChanged);
+			verticalEditor.DirectionChanged += new EventHandler(verticalEditor_DirectionChanged);
+			verticalEditor.UndoScaling = delegate()
 				{
 					AddUndoScalingBuffer(new RangeDPlane(plane.Horizontal.Setting, plane.Vertical.Setting));
 				};
@@ -94,11 +94,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				horizontalEditor.ScaleChanged -= new EventHandler(horizontalEditor_ScaleChanged);
 				horizontalEditor.PolarityChanged -= new EventHandler(horizontalEditor_PolarityChanged);
 				horizontalEditor.DirectionChanged -= new EventHandler(horizontalEditor_DirectionChanged);
-				veritcalEditor.DataChanged -= new EventHandler(verticalEditor_DataChanged);
-				veritcalEditor.ScaleChanged -= new EventHandler(verticalEditor_ScaleChanged);
-				veritcalEditor.PolarityChanged -= new EventHandler(verticalEditor_PolarityChanged);
-				veritcalEditor.DirectionChanged -= new EventHandler(verticalEditor_DirectionChanged);
-				veritcalEditor.Dispose();
+				verticalEditor.DataChanged -= new EventHandler(verticalEditor_DataChanged);
+				verticalEditor.ScaleChanged -= new EventHandler(verticalEditor_ScaleChanged);
+				verticalEditor.PolarityChanged -= new EventHandler(verticalEditor_PolarityChanged);
+				verticalEditor.DirectionChanged -= new EventHandler(verticalEditor_DirectionChanged);
+				verticalEditor.Dispose();
 				horizontalEditor.Dispose();
 			}
 		}
@@ -254,14 +254,14 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			}
 			else
 			{
-				AxisPolarity plarity = AxisPolarity.PlusMinus;
+				AxisPolarity polarity = AxisPolarity.PlusMinus;
 				// A product above zero means both ends share a sign. A product of zero or below,
 				// for example (0, 5) or (-1, 2), leaves the axis PlusMinus on a linear scale.
 				if (horizontal.Min * horizontal.Max > 0)
 				{
-					plarity = horizontal.Min < 0 ? AxisPolarity.Minus : AxisPolarity.Plus;
+					polarity = horizontal.Min < 0 ? AxisPolarity.Minus : AxisPolarity.Plus;
 				}
-				SetHorizontalPolarity(plarity);
+				SetHorizontalPolarity(polarity);
 			}
 			if (plane.Vertical.Setting.Scale == AxisScale.Log)
 			{
@@ -269,12 +269,12 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			}
 			else
 			{
-				AxisPolarity plarity = AxisPolarity.PlusMinus;
+				AxisPolarity polarity = AxisPolarity.PlusMinus;
 				if (vertical.Min * vertical.Max > 0)
 				{
-					plarity = vertical.Min < 0 ? AxisPolarity.Minus : AxisPolarity.Plus;
+					polarity = vertical.Min < 0 ? AxisPolarity.Minus : AxisPolarity.Plus;
 				}
-				SetVerticalPolarity(plarity);
+				SetVerticalPolarity(polarity);
 			}
 			ScaleTo(horizontal, vertical);
 			AbstractRange();
@@ -312,7 +312,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				new AxisDatumDefinition(scope.Datum.Y, scope.Unit.Y));
 			SetUp(plane, scope);
 			horizontalEditor.SetUp(plane.Horizontal.Setting, new HorizontalAxisSetupProxy(scope));
-			veritcalEditor.SetUp(plane.Vertical.Setting, new VerticalAxisSetupProxy(scope));
+			verticalEditor.SetUp(plane.Vertical.Setting, new VerticalAxisSetupProxy(scope));
 			onDefinitionChanged(this, EventArgs.Empty);
 		}
 
@@ -325,7 +325,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			plane.Horizontal.Assign(new AxisDatumDefinition(scope.Datum.X, scope.Unit.X));
 			plane.Vertical.Assign(new AxisDatumDefinition(scope.Datum.Y, scope.Unit.Y));
 			horizontalEditor.SetUp(plane.Horizontal.Setting, new HorizontalAxisSetupProxy(scope));
-			veritcalEditor.SetUp(plane.Vertical.Setting, new VerticalAxisSetupProxy(scope));
+			verticalEditor.SetUp(plane.Vertical.Setting, new VerticalAxisSetupProxy(scope));
 			onDefinitionChanged(this, EventArgs.Empty);
 		}
 		

@@ -74,9 +74,9 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
 		#endregion
 
 		#region public methods
-		public SizeF MeasureText(Graphics grahics)
+		public SizeF MeasureText(Graphics graphics)
 		{
-			return grahics.MeasureString(text, font);
+			return graphics.MeasureString(text, font);
 		}
 
 		/// <summary>

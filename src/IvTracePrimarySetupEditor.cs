@@ -96,7 +96,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
             this.expandedGui.StartFieldCoordinator.ValueChanged +=
                     this.UpdateDependentOnExpandedStartField;
             //  詳細編集用GUIのStop欄にプロキシを設定しておく。
-            this.expandedGui.StopFieldCoordinator.Proxy = this.proxy.CreaetStopProxy();
+            this.expandedGui.StopFieldCoordinator.Proxy = this.proxy.CreateStopProxy();
             //  詳細編集用GUIのStop欄に変化があったときの応答を設定しておく。
             this.expandedGui.StopFieldCoordinator.ValueChanged +=
                     this.UpdateDependentOnExpandedStopField;

@@ -225,7 +225,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// <summary>
         /// Creates a new stop proxy that is not cached by this instance.
         /// </summary>
-        public INumericProxy CreaetStopProxy()
+        public INumericProxy CreateStopProxy()
         {
             return new NumericProxy(SetStopValue, GetStopValue, null, null, GetStopValues, GetStopUnit);
         }

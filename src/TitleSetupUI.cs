@@ -289,7 +289,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
         /// </summary>
         /// <param name="sender">イベントが発生します</param>
         /// <param name="e">他のパラメーター</param>
-        private void TitleSetupUII_Leave(object sender, System.EventArgs e)
+        private void TitleSetupUI_Leave(object sender, System.EventArgs e)
         {
             if (this.editMenuChangeRequest != null)
             {
@@ -503,7 +503,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 			this.Name = "TitleSetupUI";
 			this.Size = new System.Drawing.Size(640, 24);
 			this.Enter += new System.EventHandler(this.TitleSetupUI_Enter);
-			this.Leave += new System.EventHandler(TitleSetupUII_Leave);
+			this.Leave += new System.EventHandler(TitleSetupUI_Leave);
 			this.basePanel.ResumeLayout(false);
 			this.namePanel.ResumeLayout(false);
 			this.titlePanel.ResumeLayout(false);
