@@ -178,13 +178,11 @@ namespace Agilent.B1500.Test.Operation.TracerTest {
                             }));
                         lastStepIndex = stepIndex;
                         // The delegate is built once per iteration and captures this iteration's
-                        // trace and setting.
+                        // trace, setting and step index.
                         graph.Invoke(invokable ?? (invokable = new MethodInvoker(delegate() {
                             graph.Trace(trace, setting);
-                        })));
-                        graph.Invoke(new MethodInvoker(delegate() {
                             graph.SetCurrentIndex(stepIndex);
-                        }));
+                        })));
                         OnTraced();
                     }
                     catch(Exception reason) {
