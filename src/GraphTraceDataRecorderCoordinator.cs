@@ -251,8 +251,8 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 		}
 
 		/// <summary>
-		/// RefreshSetting runs on the worker thread here, not on the UI thread, also after a file
-		/// that fails part way, so the slider matches what is left.
+		/// Runs on the worker thread; RefreshSetting is handed to the dialog's UI thread, also
+		/// after a file that fails part way, so the slider matches what is left.
 		/// </summary>
 		private void Load(string path)
 		{
@@ -260,7 +260,7 @@ namespace Agilent.B1500.Test.Operation.TracerTest
 				this.recorder.LoadTrackListFrom(path);
 			}
 			finally {
-				RefreshSetting();
+				this.dialog.Invoke(new MethodInvoker(RefreshSetting));
 			}
 		}
 

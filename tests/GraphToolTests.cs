@@ -197,7 +197,12 @@ namespace TracerTest.Tests
                 host.Tracer.Recorder.RemoveAll();
                 // A history loads back whether or not recording is on.
                 ((ToolStripButton)Get(ui, "recordingButton")).PerformClick();
-                Call(coordinator, "Load", path);
+                // Loaded as the open-file dialog's OK starts it: on a worker behind the wait
+                // indicator, with cross-thread use of the dialog's controls refused.
+                ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+                try { ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, new System.ComponentModel.CancelEventArgs() }); }
+                finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; }
                 host.Pump();
 
                 Assert.Equal(2, host.Tracer.Recorder.Count);
