@@ -51,6 +51,15 @@ namespace TracerTest.Tests
         private static GraphTraceSetup Trace(Host host) { return (GraphTraceSetup)Get(GraphEditor(host), "graphTrace"); }
         private static IGraphTraceMarker Marker(Host host) { return (IGraphTraceMarker)Get(GraphEditor(host), "graphTraceMarker"); }
 
+        /// <summary>The recorder dialog's FileOk handler, as the open-file dialog calls it on the chosen path.</summary>
+        private static System.ComponentModel.CancelEventArgs OpenFromDialog(Control ui, string path)
+        {
+            ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
+            var args = new System.ComponentModel.CancelEventArgs();
+            ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, args });
+            return args;
+        }
+
         private static void Press(Host host, string button)
         {
             ((ToolStripButton)Get(Get(GraphEditor(host), "gui"), button)).PerformClick();
@@ -199,9 +208,8 @@ namespace TracerTest.Tests
                 ((ToolStripButton)Get(ui, "recordingButton")).PerformClick();
                 // Loaded as the open-file dialog's OK starts it: on a worker behind the wait
                 // indicator, with cross-thread use of the dialog's controls refused.
-                ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
                 System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
-                try { ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, new System.ComponentModel.CancelEventArgs() }); }
+                try { OpenFromDialog(ui, path); }
                 finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; }
                 host.Pump();
 
@@ -227,10 +235,7 @@ namespace TracerTest.Tests
                 host.Run(host.Coordinator.StartSingleTracing);
                 Press(host, "traceDataRecoderButton");
                 Control ui = (Control)Get(Dialog(host, "recorder"), "traceRecorder");
-                ((OpenFileDialog)Get(ui, "openFileDialog")).FileName = path;
-                var args = new System.ComponentModel.CancelEventArgs();
-                // The dialog's FileOk handler, as the open-file dialog calls it.
-                ui.GetType().GetMethod("Loading", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(System.ComponentModel.CancelEventArgs) }, null).Invoke(ui, new object[] { ui, args });
+                var args = OpenFromDialog(ui, path);
                 Assert.True(args.Cancel);
                 Assert.Single(host.Messages);
                 // The slider matches the history that is left (it keeps one slot when empty).
